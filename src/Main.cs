@@ -1,0 +1,236 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using System.IO.Ports;
+using Microsoft.Win32;
+
+namespace QuasaVio
+{
+    public partial class Main : Form
+    {
+        /// <summary>
+        /// Reset the monitor flags.
+        /// Reset the tab color and names to fit the ones of the application.
+        /// Reset the control colors.
+        /// </summary>
+        private void ResetTabSaveMonitor()
+        {
+            // The dirty flags are only cleared when something is recorded as changed; the tab
+            // asterisks and the manual baselines below are reset either way.
+            if (formChangedComponent.ControlsThatHaveChanged.Count > 0)
+            {
+                formChangedComponent.ResetDirtyFlags();
+            }
+
+            for (int i = 0; i < tabControl1.TabCount; i++)
+            {
+                // Stripping every "*" restores the plain tab titles, so a title that itself
+                // contains "*" would lose it too.
+                tabControl1.TabPages[i].Text = tabControl1.TabPages[i].Text.Replace("*","");
+            }
+
+            // Reset the grid manually saved values.
+            numUpDown11 = nudListeninTimeoutL1.Value.ToString();
+            // Baselines are kept as the Value strings, so later edits are judged against the value
+            // shown at this reset, not against a stored setting.
+            numUpDown21 = nudListenInTimeOutL2.Value.ToString();
+            numUpDown12 = nudNumberRingL1.Value.ToString();
+            numUpDown22 = nudNumberOfRingsL2.Value.ToString();
+
+            // Reset the control colors
+            nudListeninTimeoutL1.BackColor = Color.White;
+            nudListenInTimeOutL2.BackColor = Color.White;
+            nudNumberRingL1.BackColor = Color.White;
+            nudNumberOfRingsL2.BackColor = Color.White;
+
+            // The per-control changed flags must drop to false together with the baselines, or the
+            // next ValueChanged would still report the old edit.
+            numUpDown11Changed = numUpDown12Changed  = numUpDown21Changed = numUpDown22Changed = false;
+
+            // The radio button's current state becomes the new baseline for
+            // rbSerialPrinter_CheckedChanged.
+            rbSerialPrinterValue = rbSerialPrinter.Checked;
+            rbSerialPrinter.BackColor = Color.White;
+            rbSerialPrinterChanged = false;
+        }
+
+        /// <summary>
+        /// Get a list of the modified controls on the form.  This is only for debugging
+        /// purposes.
+        /// </summary>
+        private string ListChangedControls()
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (Control c in formChangedComponent.ControlsThatHaveChanged)
+            {
+                sb.AppendLine(c.Name);
+            }
+
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// When the value is changed for the protocol lines identified below,
+        /// check to determine if the value is different than the one stored on the form.
+        /// </summary>
+        private void NumericUpDownLine_ValueChanged(object sender, EventArgs e)
+        {
+            // Controls are told apart by Name, so each monitored control needs a unique Name for
+            // its baseline to be compared.
+            if (((Control)sender).Name.Equals(nudListeninTimeoutL1.Name))
+            {
+                // Comparing against the saved string lets a control return to unchanged when the
+                // user sets it back to the baseline value.
+                if (nudListeninTimeoutL1.Value.ToString() == numUpDown11)
+                {
+                    numUpDown11Changed = false;
+                    // The monitor is notified on both outcomes, so the mark and colour can be
+                    // cleared as well as set.
+                    formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, numUpDown11Changed));
+                }
+                else
+                {
+                    numUpDown11Changed = true;
+                    formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, numUpDown11Changed));
+                }
+            } else if (((Control)sender).Name.Equals(nudListenInTimeOutL2.Name))
+            {
+                if (nudListenInTimeOutL2.Value.ToString() == numUpDown21)
+                {
+                    numUpDown21Changed = false;
+                    formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, numUpDown21Changed));
+                }
+                else
+                {
+                    numUpDown21Changed = true;
+                    formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, numUpDown21Changed));
+                }
+            }
+            else if (((Control)sender).Name.Equals(nudNumberRingL1.Name))
+            {
+                if (nudNumberRingL1.Value.ToString() == numUpDown12)
+                {
+                    numUpDown12Changed = false;
+                    formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, numUpDown12Changed));
+                }
+                else
+                {
+                    numUpDown12Changed = true;
+                    formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, numUpDown12Changed));
+                }
+            }
+            else if (((Control)sender).Name.Equals(nudNumberOfRingsL2.Name))
+            {
+                if (nudNumberOfRingsL2.Value.ToString() == numUpDown22)
+                {
+                    numUpDown22Changed = false;
+                    formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, numUpDown22Changed));
+                }
+                else
+                {
+                    numUpDown22Changed = true;
+                    formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, numUpDown22Changed));
+                   
+                }
+            }
+        }
+
+        /// <summary>
+        /// When the RadioButton SerialPrinerPort is changed, check to determine if
+        /// it has been changed from the original stored on the form.
+        /// </summary>
+        private void rbSerialPrinter_CheckedChanged(object sender, EventArgs e)
+        {
+       
+        // The button is changed only while its Checked state differs from the baseline taken at
+        // the last reset.
+        if (rbSerialPrinter.Checked == rbSerialPrinterValue)
+        {
+            rbSerialPrinterChanged = false;
+            formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, rbSerialPrinterChanged));
+        }
+        else
+        {
+            rbSerialPrinterChanged = true;
+            formChangedComponent_MonitoredControlChanged(sender, new FormChangedEventArgs((Control)sender, rbSerialPrinterChanged));
+        }
+        
+        }
+
+        private void btnFind_Click(object sender, EventArgs e)
+        {
+            // Browse the folders to select the firmware file.
+            openFile.ShowDialog();
+        }
+
+        private void openFile_FileOk(object sender, CancelEventArgs e)
+        {
+            // SafeFileName holds only the file name without its folder, so the text box never
+            // shows the full path.
+            txbFirmware.Text = openFile.SafeFileName;
+        }
+
+        private void cmbBauds_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // change to new baudrate selected on the Connection panel.
+            serialPort.BaudRate = int.Parse(cmbBaudrates.SelectedItem.ToString());
+    
+        }
+
+        private void txtFirmware_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void Main_Load(object sender, EventArgs e)
+        {
+            // The saved preferred language is put in the combo box text when the form loads.
+            cmbLanguages.Text = QuasaVio.Properties.Settings.Default.PreferedLanguage;
+        }
+
+        private void toolStripComboBox1_Click(object sender, EventArgs e)
+        {
+        }
+      
+        /// <summary>
+        /// Maps the combo box position to a language DataSet: index 0 gives oDS1, 1 gives oDS2, 2
+        /// gives oDS, 3 to 5 give oDS3 to oDS5. Any other index, including -1 when nothing is
+        /// selected, falls back to oDS1, so the item order in the combo box must match this
+        /// mapping.
+        /// </summary>
+        public static DataSet Chose_languege(ComboBox cmb)
+            {
+                if (cmb.SelectedIndex == 0)
+                    {
+                        return oDS1;
+                    }
+                else if (cmb.SelectedIndex == 1)
+                    {
+                        return oDS2;
+                    }
+                else if (cmb.SelectedIndex == 2)
+                    {
+                        return oDS;
+                    }
+                else if (cmb.SelectedIndex == 3)
+                    {
+                        return oDS3;
+                    }
+                else if (cmb.SelectedIndex == 4)
+                    {
+                        return oDS4;
+                    }
+                else if (cmb.SelectedIndex == 5)
+                    {
+                        return oDS5;
+                    }
+                else
+                    {
+                        return oDS1;
+                    }
+             }  
+        }
+}
