@@ -809,5 +809,17 @@ namespace QuasaVio
             this.cboComPort.Enabled = true;
 
         }
+
+        private void cboComPort_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.lstSerialNumbers.SelectedIndex < 0) return;
+            int index = GetVirtualVariableIndex((string)this.lstSerialNumbers.SelectedItem);
+            if (index < 0) return;
+            // "None" takes the port away from the serial.
+            string port = (string)this.cboComPort.SelectedItem == "None" ? null : (string)this.cboComPort.SelectedItem;
+            virtualPort[index] = port;
+            this.lstSerialNumbers.Items[this.lstSerialNumbers.SelectedIndex] = port == null ? (string)virtualSerial[index] : virtualSerial[index] + " - " + port;
+            VirtualPortSettings.SaveSettings(virtualSerial, virtualPort);
+        }
     }
 }

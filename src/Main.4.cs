@@ -22,6 +22,11 @@ namespace QuasaVio
 		/// the printer link speed code.
 		/// </summary>
 		public delegate void setprcallback(string prbaudrate);
+		/// <summary>
+		/// Delegates used to re-enter Displaytime and DisplayDate on the UI thread.
+		/// </summary>
+		public delegate void textTimecallback(string time);
+		public delegate void textDateCallback(string date);
 
 		/// <summary>
 		/// Asks the device for its serial number up to five times. A valid reply starts with

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -11,6 +13,120 @@ namespace QuasaVio
 {
     public partial class Main : Form
     {
+        const int WM_DEVICECHANGE = 0x0219;
+
+        // The six language files, read at each language change (see Chose_languege).
+        static DataSet oDS = new DataSet();   // Arabic
+        static DataSet oDS1 = new DataSet();  // English
+        static DataSet oDS2 = new DataSet();  // French
+        static DataSet oDS3 = new DataSet();  // Spanish
+        static DataSet oDS4 = new DataSet();  // German
+        static DataSet oDS5 = new DataSet();  // Chinese
+
+        // Retry counter, failed commands, 1 while a sequence talks to the unit, failed connects.
+        int count = 0;
+        int failed = 0;
+        int test = 0;
+        int GlobalFailCount = 0;
+
+        string serialNbr = "";
+        // The window title that precedes "  S# " and the serial number.
+        string titleVersion;
+
+        // Selected indexes kept across a language change.
+        int nMain, nSecondary, nCallerid, nOutputformat, nIdleMode, nTimeDateFormat;
+
+        // Baselines and changed flags of the controls watched by hand.
+        string numUpDown11, numUpDown12, numUpDown21, numUpDown22;
+        bool numUpDown11Changed, numUpDown12Changed, numUpDown21Changed, numUpDown22Changed;
+        bool rbSerialPrinterValue, rbSerialPrinterChanged;
+
+        // The port names that portDetected refreshes.
+        List<string> Ports = new List<string>();
+
+        // Serial numbers and their virtual ports, in 16 parallel slots.
+        ArrayList virtualSerial = new ArrayList();
+        ArrayList virtualPort = new ArrayList();
+
+        /// <summary>
+        /// The fields of one event of the unit's log, filled while the backup parses it.
+        /// </summary>
+        public static class EventBackup
+        {
+            public static string recid, eventnum, callid, mainevent, datetime, lineid, outmode, eventtype;
+
+            public static void Reset()
+            {
+                recid = eventnum = callid = mainevent = datetime = lineid = outmode = eventtype = "";
+            }
+        }
+
+        public Main()
+        {
+            InitializeComponent();
+            titleVersion = Text;
+            Communication.serialPort = serialPort;
+            Communication.portDetected(Ports, cmbPorts);
+            Communication.FilterComPorts(cmbPorts);
+            // The language change replaces Items[0] of each handshake combo, so they are filled first.
+            classify_handshakeTtnew(cmbHandshakeSequence1L1, ckbTtnewL1);
+            classify_handshakeTtnew(cmbHandshakeSequence1L2, ckbTtnewL2);
+            foreach (ComboBox cmb in new[] { cmbHandshakeSequence2L1, cmbHandshakeSequence3L1, cmbHandshakeSequence4L1, cmbHandshakeSequence5L1, cmbHandshakeSequence6L1, cmbHandshakeSequence7L1, cmbHandshakeSequence8L1,
+                cmbHandshakeSequence2L2, cmbHandshakeSequence3L2, cmbHandshakeSequence4L2, cmbHandshakeSequence5L2, cmbHandshakeSequence6L2, cmbHandshakeSequence7L2, cmbHandshakeSequence8L2 })
+            {
+                classify_handshake(cmb);
+            }
+            LoadVirturalPortSettings();
+        }
+
+        /// <summary>
+        /// Marks a changed control and the title of its tab page with "*"; an unchanged control
+        /// goes back to White, and the "*" goes when nothing else on that page is changed.
+        /// </summary>
+        private void formChangedComponent_MonitoredControlChanged(object sender, FormChangedEventArgs e)
+        {
+            TabPage page = TabPageOf(e.ControlChanged);
+            if (page == null)
+            {
+                return;
+            }
+            e.ControlChanged.BackColor = e.Changed ? Color.LightSalmon : Color.White;
+            if (e.Changed)
+            {
+                if (!page.Text.EndsWith("*"))
+                {
+                    page.Text += "*";
+                }
+                return;
+            }
+            foreach (Control c in formChangedComponent.ControlsThatHaveChanged)
+            {
+                if (TabPageOf(c) == page)
+                {
+                    return;
+                }
+            }
+            if ((numUpDown11Changed && TabPageOf(nudListeninTimeoutL1) == page) || (numUpDown12Changed && TabPageOf(nudNumberRingL1) == page)
+                || (numUpDown21Changed && TabPageOf(nudListenInTimeOutL2) == page) || (numUpDown22Changed && TabPageOf(nudNumberOfRingsL2) == page)
+                || (rbSerialPrinterChanged && TabPageOf(rbSerialPrinter) == page))
+            {
+                return;
+            }
+            page.Text = page.Text.Replace("*", "");
+        }
+
+        /// <summary>
+        /// The page of tabControl1 that holds the control, null when it is not on one.
+        /// </summary>
+        private TabPage TabPageOf(Control control)
+        {
+            while (control != null && control.Parent != tabControl1)
+            {
+                control = control.Parent;
+            }
+            return (TabPage)control;
+        }
+
         /// <summary>
         /// Reset the monitor flags.
         /// Reset the tab color and names to fit the ones of the application.
@@ -232,5 +348,41 @@ namespace QuasaVio
                         return oDS1;
                     }
              }  
+
+        private void btnTraffic_Click(object sender, EventArgs e)
+        {
+            if (Communication.testCom(cmbPorts))
+            {
+                
+                bool portOpen = serialPort.IsOpen;
+                if (portOpen == true)
+                {
+                    serialPort.Close();
+                }
+                FormTrafic frmTrafic = new FormTrafic(cmbLanguages.Text,serialPort,btnTraffic,serialNbr,Chose_languege(cmbLanguages));
+                this.btnTraffic.Enabled = false;
+               
+                frmTrafic.ShowDialog();  
+                
+
+                this.btnTraffic.Enabled = true;
+
+                try
+                {
+                    if (portOpen == true)
+                    {
+                        serialPort.Open();
+                    }
+                }
+                catch (Exception)
+                {
+                    btnConnect.PerformClick();
+                }
+            }
+            else
+            {
+                MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["comport_exeption"], (string)oDS1.Tables[0].Rows[0]["comport"], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
         }
 }
