@@ -1185,7 +1185,7 @@ namespace QuasaVio
                     }
 
 
-                    // Saved configurations are listed and the tabs enabled only when all ten
+                    // Saved configurations are listed and the tabs enabled only when all thirteen
                     // queries succeeded. One failure takes the else branch.
                     if (failed == 0)
                     {
@@ -1223,14 +1223,14 @@ namespace QuasaVio
                     }
                     else
                     {
-                        // From 1 to 9 failures means the unit answered in part. Exactly 10 means
+                        // From 1 to 12 failures means the unit answered in part. Exactly 13 means
                         // nothing answered, so no device is reported.
-                        if ((failed != 0) && (failed != 10))
+                        if ((failed != 0) && (failed != 13))
                         {
                             MessageBox.Show(Convert.ToString(Chose_languege(cmbLanguages).Tables[0].Rows[0]["noreception"]),
                                             "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
-                        else if (failed == 10)
+                        else if (failed == 13)
                         {
                             MessageBox.Show(Convert.ToString(Chose_languege(cmbLanguages).Tables[0].Rows[0]["notdevice"]),
                                             "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

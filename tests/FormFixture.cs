@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -16,15 +18,37 @@ namespace QuasaVio.Tests
     {
         public readonly Main Form;
         private Exception thrown;
+        private readonly Timer messageBoxCloser = new Timer { Interval = 50 };
+
+        /// <summary>The texts of the message boxes the form showed, in order.</summary>
+        public readonly List<string> Messages = new List<string>();
+
+        /// <summary>The answers given to the next message boxes; OK when empty.</summary>
+        public readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
 
         public FormDriver()
         {
             Environment.CurrentDirectory = Path.GetDirectoryName(new Uri(typeof(Main).Assembly.CodeBase).LocalPath);
             // An exception in a handler reaches the test instead of closing the application.
             Application.ThreadException += OnThreadException;
+            // A message box runs its own loop on this thread, in which this timer closes it.
+            messageBoxCloser.Tick += CloseMessageBoxes;
+            messageBoxCloser.Start();
             Form = new Main();
             Form.Show();
             Pump();
+        }
+
+        private void CloseMessageBoxes(object sender, EventArgs e)
+        {
+            foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
+            {
+                if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                {
+                    Messages.Add((string)open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(open));
+                    open.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+                }
+            }
         }
 
         private void OnThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
@@ -51,9 +75,33 @@ namespace QuasaVio.Tests
             return (T)typeof(Main).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(Form);
         }
 
+        /// <summary>
+        /// Chooses the port and clicks Connect, as a user does.
+        /// </summary>
+        public void Connect(string port)
+        {
+            Get<ComboBox>("cmbPorts").SelectedItem = port;
+            Click("btnConnect");
+        }
+
+        public void Click(string button)
+        {
+            Get<Button>(button).PerformClick();
+            Pump();
+        }
+
+        /// <summary>
+        /// The text of a key in the language file of the form's current language.
+        /// </summary>
+        public string Text(string key)
+        {
+            return (string)Main.Chose_languege(Get<ComboBox>("cmbLanguages")).Tables[0].Rows[0][key];
+        }
+
         public void Dispose()
         {
             Application.ThreadException -= OnThreadException;
+            messageBoxCloser.Dispose();
             Form.Dispose();
         }
     }
