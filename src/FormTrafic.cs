@@ -46,12 +46,14 @@ namespace QuasaVio
 
         /// <summary>
         /// Mono raises no DataReceived, so the port is polled. Each complete frame ends with "\r".
+        /// Mono's ReadExisting blocks when nothing is waiting, hence the BytesToRead test.
         /// </summary>
         private void timerPoll_Tick(object sender, EventArgs e)
         {
             try
             {
-                buffer += port.ReadExisting();
+                if (port.BytesToRead > 0)
+                    buffer += port.ReadExisting();
                 int end;
                 while ((end = buffer.IndexOf('\r')) >= 0)
                 {

@@ -207,7 +207,7 @@ namespace QuasaVio
             }
             else
             {
-                // This branch adds items without clearing the list first.
+                this.cmbMain.Items.Clear();
                 this.cmbMain.Items.AddRange(new object[] { (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["serial"],
 										 (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["usb"],
 										 (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["none"]});
@@ -540,13 +540,13 @@ namespace QuasaVio
         }
         private void txbLinenumberl1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Hex digits are copied into Morph11, with lowercase a-f converted to uppercase.
-            // Control keys and space pass through, and every other key is rejected.
-            if (char.IsNumber(e.KeyChar)) this.Morph11.Text = e.KeyChar.ToString();
+            // Hex digits pass, with lowercase a-f converted to uppercase. Control keys and space
+            // pass through, and every other key is rejected.
+            if (char.IsNumber(e.KeyChar)) e.Handled = false;
             else if (e.KeyChar == 'a' | e.KeyChar == 'b' | e.KeyChar == 'c' | e.KeyChar == 'd' | e.KeyChar == 'e' | e.KeyChar == 'f')
-                this.Morph11.Text = e.KeyChar.ToString().ToUpper();
+                e.KeyChar = char.ToUpper(e.KeyChar);
             else if (e.KeyChar == 'A' | e.KeyChar == 'B' | e.KeyChar == 'C' | e.KeyChar == 'D' | e.KeyChar == 'E' | e.KeyChar == 'F')
-                this.Morph11.Text = e.KeyChar.ToString();
+                e.Handled = false;
             else if (char.IsControl(e.KeyChar))
                 e.Handled = false;
             else if (e.KeyChar == ' ')
@@ -556,12 +556,12 @@ namespace QuasaVio
         }
         private void txbLinenumberl2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // This is the same filter as line 1, and it also writes into Morph11.
-            if (char.IsNumber(e.KeyChar)) this.Morph11.Text = e.KeyChar.ToString();
+            // This is the same filter as line 1.
+            if (char.IsNumber(e.KeyChar)) e.Handled = false;
             else if (e.KeyChar == 'a' | e.KeyChar == 'b' | e.KeyChar == 'c' | e.KeyChar == 'd' | e.KeyChar == 'e' | e.KeyChar == 'f')
-                this.Morph11.Text = e.KeyChar.ToString().ToUpper();
+                e.KeyChar = char.ToUpper(e.KeyChar);
             else if (e.KeyChar == 'A' | e.KeyChar == 'B' | e.KeyChar == 'C' | e.KeyChar == 'D' | e.KeyChar == 'E' | e.KeyChar == 'F')
-                this.Morph11.Text = e.KeyChar.ToString();
+                e.Handled = false;
             else if (char.IsControl(e.KeyChar))
                 e.Handled = false;
             else if (e.KeyChar == ' ')
@@ -737,11 +737,6 @@ namespace QuasaVio
             this.cboComPort.Enabled = false;
             lstSerialNumbers.Items.Clear();
             this.cboComPort.SelectedItem = "None";
-            // Items were cleared just above, so this check always sees 0 and always enables Add.
-            if (this.lstSerialNumbers.Items.Count < 16)
-            {
-                this.btnAdd.Enabled = true;
-            }
             this.chkEnableVirtualPorts.Checked = VirtualPortSettings.ServiceRunning();
             // Loads the saved settings into the two parallel lists before they are read.
             VirtualPortSettings.LoadSettings(ref virtualSerial, ref virtualPort);
@@ -762,6 +757,11 @@ namespace QuasaVio
                     }
                     lstSerialNumbers.Items.Add(list);
                 }
+            }
+            // Add stays off when the list is full.
+            if (this.lstSerialNumbers.Items.Count < 16)
+            {
+                this.btnAdd.Enabled = true;
             }
         }
 

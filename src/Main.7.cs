@@ -45,8 +45,8 @@ private void btnRestorSavedConfig_Click(object sender, System.EventArgs e)
                 Properties.Settings.Default.ListenincodeL2 = reader.ReadElementString("ListenincodeL2");
                 // decimal.Parse uses the current culture. A value written with a different decimal
                 // separator, or an empty element, throws and moves control to the catch block.
-                Properties.Settings.Default.ListenintimeoutL1 = decimal.Parse(reader.ReadElementString("ListenintimeoutL2"));
-                Properties.Settings.Default.ListenintimeoutL2 = decimal.Parse(reader.ReadElementString("ListenintimeoutL1"));
+                Properties.Settings.Default.ListenintimeoutL2 = decimal.Parse(reader.ReadElementString("ListenintimeoutL2"));
+                Properties.Settings.Default.ListenintimeoutL1 = decimal.Parse(reader.ReadElementString("ListenintimeoutL1"));
                 // These values later go into NumericUpDown controls. They are parsed as decimal
                 // here to match the type of Value.
                 Properties.Settings.Default.NumberofringsL1 = decimal.Parse(reader.ReadElementString("NumberofringsL1"));
