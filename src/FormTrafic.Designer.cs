@@ -104,8 +104,7 @@ namespace QuasaVio
             this.ResumeLayout(false);
         }
 
-        // Public so a test can read the rows.
-        public System.Windows.Forms.ListView lvTraffic;
+        private System.Windows.Forms.ListView lvTraffic;
         private System.Windows.Forms.ColumnHeader colReceived;
         private System.Windows.Forms.ColumnHeader colDateTime;
         private System.Windows.Forms.ColumnHeader colReceiverId;

@@ -84,10 +84,26 @@ namespace QuasaVio.Tests
             Click("btnConnect");
         }
 
+        /// <summary>
+        /// Shows the tab that holds the button, as a user must, then clicks it.
+        /// </summary>
         public void Click(string button)
         {
-            Get<Button>(button).PerformClick();
+            Show(Get<Button>(button)).PerformClick();
             Pump();
+        }
+
+        public T Show<T>(T control) where T : Control
+        {
+            for (Control c = control; c.Parent != null; c = c.Parent)
+            {
+                if (c is TabPage)
+                {
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+                }
+            }
+            Pump();
+            return control;
         }
 
         /// <summary>

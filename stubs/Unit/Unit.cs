@@ -47,6 +47,8 @@ namespace QuasaVio.Stubs
         public int Restarts;
         // The firmware line (1-based) never acknowledged; 0 acknowledges all.
         public int RefuseFirmwareLine;
+        // Lone 0x06 bytes received: the PC's answers to event frames.
+        public int Acks;
         // Answers nothing and changes nothing while set, as a unit switched off.
         public bool Silent;
 
@@ -231,6 +233,7 @@ namespace QuasaVio.Stubs
                 if (pending[0] == 0x06)
                 {
                     pending.RemoveAt(0);
+                    Acks++;
                     NextBackupFrame();
                     continue;
                 }
