@@ -71,7 +71,11 @@ namespace QuasaVio
                 }
                 else
                 {
-                    Watch(control);
+                    // A numeric box is watched by the form itself, not through its inner edit box.
+                    if (!(control is UpDownBase))
+                    {
+                        Watch(control);
+                    }
                     continue;
                 }
                 baseline[control] = ValueOf(control);

@@ -75,7 +75,7 @@ namespace QuasaVio
                     MessageBox.Show(ex.Message);
                     return;
                 }
-                do
+                while (finishedevents < eventcount)
                 {
                     // Clears the fields built up from the previous frame, because each field below
                     // is appended to character by character.
@@ -162,7 +162,7 @@ namespace QuasaVio
                         catch (Exception) { }
                     }
 
-                } while (finishedevents < eventcount);
+                }
                 return;
             }
             else

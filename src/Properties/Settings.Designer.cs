@@ -689,12 +689,12 @@ namespace QuasaVio.Properties
             set { this["Owner"] = value; }
         }
 
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        // Application-scoped: the program only reads it, so Save never writes it.
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("English")]
         public string PreferedLanguage
         {
             get { return ((string)(this["PreferedLanguage"])); }
-            set { this["PreferedLanguage"] = value; }
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
