@@ -22,9 +22,7 @@ namespace QuasaVio
         {
             InitializeComponent();
             this.port = port;
-            if (texts != null && texts.Tables.Count > 0 && texts.Tables[0].Columns.Contains("traffic"))
-                Text = (string)texts.Tables[0].Rows[0]["traffic"];
-            Text += "  S# " + serialNumber;
+            Text = (string)texts.Tables[0].Rows[0]["traffic"] + "  S# " + serialNumber;
         }
 
         private void FormTrafic_Load(object sender, EventArgs e)
