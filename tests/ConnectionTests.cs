@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -117,8 +116,7 @@ namespace QuasaVio.Tests
                 Assert.Equal(driver.Text("printerabsent"), driver.Get<TextBox>("txbPrinter").Text);
 
                 // The poll writes the lines' state into the hover labels of their icons.
-                PictureBox icon = driver.Get<PictureBox>("pcbLine2");
-                typeof(Control).GetMethod("OnMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(icon, new object[] { EventArgs.Empty });
+                driver.Raise("pcbLine2", "OnMouseEnter", EventArgs.Empty);
                 Assert.True(driver.Get<Label>("lblLine2").Visible);
                 Assert.Equal(driver.Text("l2absent"), driver.Get<Label>("lblLine2").Text);
             }
