@@ -396,6 +396,10 @@ namespace QuasaVio
 				{
 					MessageBox.Show(ex.Message, "Error!");
 				}
+				// Whatever the outcome, the form is usable again and the status poll resumes.
+				test = 0;
+				btnUpdate.Enabled = btnConnect.Enabled = true;
+				btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
 			}
 		}
 

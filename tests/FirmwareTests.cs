@@ -27,6 +27,22 @@ namespace QuasaVio.Tests
             typeof(FileDialog).GetMethod("OnFileOk", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(openFile, new object[] { new CancelEventArgs() });
         }
 
+        /// <summary>
+        /// The user can choose a file and show the traffic again, and the status poll follows the unit.
+        /// </summary>
+        private static void AssertUsableAndPolling(FormDriver driver, UnitLink link)
+        {
+            Assert.True(driver.Get<Button>("btnFind").Enabled);
+            Assert.True(driver.Get<Button>("btnTraffic").Enabled);
+            link.Unit.Mains = false;
+            DateTime until = DateTime.Now.AddSeconds(3);
+            while (DateTime.Now < until && driver.Get<TextBox>("txbPower").Text != driver.Text("powerdisconnected"))
+            {
+                driver.Pump();
+            }
+            Assert.Equal(driver.Text("powerdisconnected"), driver.Get<TextBox>("txbPower").Text);
+        }
+
         [Fact]
         public void UpdateSendsEveryLineAndTheConnectionResumes()
         {
@@ -70,6 +86,7 @@ namespace QuasaVio.Tests
                 Assert.True(driver.Get<Button>("btnUpdate").Enabled);
                 Assert.True(driver.Get<Button>("btnConnect").Enabled);
                 Assert.True(driver.Get<TabControl>("tabControl1").Enabled);
+                AssertUsableAndPolling(driver, link);
             }
             File.Delete(file);
         }
@@ -84,6 +101,7 @@ namespace QuasaVio.Tests
                 driver.Click("btnUpdate");
                 Assert.Equal(new[] { driver.Text("selectfirmware") }, driver.Messages);
                 Assert.Empty(link.Unit.FirmwareLines);
+                AssertUsableAndPolling(driver, link);
             }
         }
     }
