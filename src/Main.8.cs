@@ -101,10 +101,11 @@ namespace QuasaVio
                                 // A character with all four high bits set (0xF0 to 0xFF) is a
                                 // field marker. The characters after it go into that field until
                                 // the next marker. Characters before the first marker, or after a
-                                // marker not listed below, are dropped.
+                                // marker not listed below, are dropped, and so is the closing
+                                // carriage return.
                                 if ((rawevents[pktptr] & 0xF0) == 0xF0)
                                     current_packet = (byte)rawevents[pktptr];
-                                else
+                                else if (rawevents[pktptr] != 0x0D)
                                 {
                                     switch (current_packet)
                                     {

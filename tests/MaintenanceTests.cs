@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using QuasaVio.Stubs;
 using Xunit;
@@ -123,7 +124,7 @@ namespace QuasaVio.Tests
                 {
                     var events = new[]
                     {
-                        new UnitEvent { Time = new DateTime(2025, 3, 1, 8, 30, 0), ReceiverId = "001", LineId = "1", OutMode = "MCDI", EventType = "Alarm", Event = "E130", CallerId = "5551234" },
+                        new UnitEvent { Time = new DateTime(2025, 3, 1, 8, 30, 0), ReceiverId = "001", LineId = "1", OutMode = "MCDI", EventType = "Alarm", Event = "E130", CallerId = "0612345678}}" },
                         new UnitEvent { Time = new DateTime(2025, 3, 2, 9, 0, 5), ReceiverId = "001", LineId = "2", OutMode = "MCDI", EventType = "Restore", Event = "R130", EventNumber = "7" },
                     };
                     link.Unit.EventLog.AddRange(events);
@@ -144,8 +145,11 @@ namespace QuasaVio.Tests
                     driver.Click("btnBackUpMemory");
 
                     Assert.Equal(file, driver.Get<TextBox>("txtBackupPath").Text);
-                    Assert.Equal(new[] { "Date/Time\tReceiver ID\tLine ID\tOut Mode\tEvent Type\tEvent\tCaller ID" }.Concat(events.Select(ev =>
-                        string.Join("\t", ev.Time.ToString("dd/MM/yy HH:mm:ss"), ev.ReceiverId, ev.LineId, ev.OutMode, ev.EventType, ev.Event, ev.CallerId))), File.ReadAllLines(file));
+                    // The caller ID loses the unit's '}' padding, and no row keeps the frame's closing carriage return.
+                    Assert.Equal(string.Join(Environment.NewLine, "Date/Time\tReceiver ID\tLine ID\tOut Mode\tEvent Type\tEvent\tCaller ID",
+                        events[0].Time.ToString("dd/MM/yy HH:mm:ss") + "\t001\t1\tMCDI\tAlarm\tE130\t0612345678",
+                        events[1].Time.ToString("dd/MM/yy HH:mm:ss") + "\t001\t2\tMCDI\tRestore\tR130\t") + Environment.NewLine,
+                        Encoding.UTF8.GetString(File.ReadAllBytes(file)));
 
                     // An empty log gives the header alone.
                     link.Unit.EventLog.Clear();
