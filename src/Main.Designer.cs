@@ -435,8 +435,6 @@ namespace QuasaVio
             this.cmbBaudrates.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbBaudrates.Items.AddRange(new object[] {
             "1200",
-            "2400",
-            "4800",
             "9600",
             "19200",
             "38400",

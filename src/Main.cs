@@ -66,6 +66,8 @@ namespace QuasaVio
             InitializeComponent();
             titleVersion = Text;
             Communication.serialPort = serialPort;
+            // The connection speed starts on the speed the port opens with.
+            cmbBaudrates.SelectedItem = serialPort.BaudRate.ToString();
             Communication.portDetected(Ports, cmbPorts);
             Communication.FilterComPorts(cmbPorts);
             // The language change replaces Items[0] of each handshake combo, so they are filled first.

@@ -182,7 +182,7 @@ namespace QuasaVio.Tests
                 using (var link = new UnitLink(12))
                 using (var driver = SettingsKit.Connected(link))
                 {
-                    driver.Choose("cmbBaudrates", "115200");
+                    // Saved right after connecting: the speed is the one the port opened with.
                     driver.Get<TextBox>("txbSaveConfigDisk").Text = "";
                     driver.Click("btnSaveConfigDisk");
                     Assert.Equal(new[] { driver.Text("saveconfig") }, driver.Messages);
@@ -198,12 +198,17 @@ namespace QuasaVio.Tests
                     driver.Get<ComboBox>("cboUnitNameGeneral").Text = "Other";
                     driver.Get<NumericUpDown>("nudListeninTimeoutL1").Value = 10;
                     driver.Get<NumericUpDown>("nudListenInTimeOutL2").Value = 20;
+                    link.Unit.Name = "Changed";
+                    link.Unit.SetConfig(86, 30);
+                    link.Unit.PcSpeedCode = 2;
                     driver.Click("btnRestorSavedConfig");
                     Assert.Single(driver.Messages);
                     Assert.Equal(100, driver.Get<NumericUpDown>("nudListeninTimeoutL1").Value);
                     Assert.Equal("Saved name", link.Unit.Name);
                     Assert.Equal(100, link.Unit.GetConfig(86));
                     Assert.Equal(50, link.Unit.GetConfig(87));
+                    Assert.Equal(11, link.Unit.PcSpeedCode);
+                    Assert.True(driver.Form.Enabled);
                 }
             }
             finally
