@@ -107,11 +107,7 @@ namespace QuasaVio.Tests
                 link.Unit.Line2 = 2;
                 link.Unit.Mains = false;
                 link.Unit.PrinterStatus = 0;
-                DateTime until = DateTime.Now.AddSeconds(3);
-                while (DateTime.Now < until && driver.Get<TextBox>("txbPrinter").Text != driver.Text("printerabsent"))
-                {
-                    driver.Pump();
-                }
+                driver.PumpUntil(() => driver.Get<TextBox>("txbPrinter").Text == driver.Text("printerabsent"));
                 Assert.Equal(driver.Text("powerdisconnected"), driver.Get<TextBox>("txbPower").Text);
                 Assert.Equal(driver.Text("printerabsent"), driver.Get<TextBox>("txbPrinter").Text);
 

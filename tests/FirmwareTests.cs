@@ -35,11 +35,7 @@ namespace QuasaVio.Tests
             Assert.True(driver.Get<Button>("btnFind").Enabled);
             Assert.True(driver.Get<Button>("btnTraffic").Enabled);
             link.Unit.Mains = false;
-            DateTime until = DateTime.Now.AddSeconds(3);
-            while (DateTime.Now < until && driver.Get<TextBox>("txbPower").Text != driver.Text("powerdisconnected"))
-            {
-                driver.Pump();
-            }
+            driver.PumpUntil(() => driver.Get<TextBox>("txbPower").Text == driver.Text("powerdisconnected"));
             Assert.Equal(driver.Text("powerdisconnected"), driver.Get<TextBox>("txbPower").Text);
         }
 

@@ -70,6 +70,18 @@ namespace QuasaVio.Tests
             }
         }
 
+        /// <summary>
+        /// Lets the form run, as its timers do, until the condition holds or three seconds pass.
+        /// </summary>
+        public void PumpUntil(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(3);
+            while (DateTime.Now < until && !done())
+            {
+                Pump();
+            }
+        }
+
         public T Get<T>(string name)
         {
             return (T)typeof(Main).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(Form);
