@@ -48,7 +48,7 @@ namespace QuasaVio
         {
             string str = "";
             int i = 1;
-            if (data.Length > 22)
+            if (data.Length > 23)
             {
                 for (int j = 12; j < 24; j++)
                 {
@@ -119,7 +119,7 @@ namespace QuasaVio
             // The counter starts at 7 so that slashes fall after the 2nd and 4th of the six date
             // characters, giving "dd/mm/yy".
             string str = ""; int i = 7;
-            if (data.Length > 22)
+            if (data.Length > 23)
             {
                 for (int j = 18; j < 24; j++)
                 {

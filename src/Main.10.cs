@@ -167,7 +167,7 @@ namespace QuasaVio
                     this.cmbSecondary.Items.Add((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["usb"]);
                     this.cmbSecondary.Items.Add((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["none"]);
                 }
-                else if (cmbMain.SelectedText == (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["usb"])
+                else if (cmbMain.Text == (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["usb"])
                 {
                     this.cmbSecondary.Items.Clear();
                     this.cmbSecondary.Items.Add((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["none"]);
@@ -289,10 +289,10 @@ namespace QuasaVio
 
                     manuf_PrisaLor = Communication.dataReceived();
 
-                    // The reply is trusted only if it is longer than 7 characters and starts with
+                    // The reply is trusted only if it is longer than 8 characters and starts with
                     // the expected seven-character header. Index 7 holds the power state and index
                     // 8 the battery level.
-                    if ((manuf_PrisaLor.Length > 7) && ((manuf_PrisaLor[0] == ']') & (manuf_PrisaLor[1] == 'E') & (manuf_PrisaLor[2] == 'D') & (manuf_PrisaLor[3] == '0') & (manuf_PrisaLor[4] == '4') & (manuf_PrisaLor[5] == 'P') & (manuf_PrisaLor[6] == 'a')))
+                    if ((manuf_PrisaLor.Length > 8) && ((manuf_PrisaLor[0] == ']') & (manuf_PrisaLor[1] == 'E') & (manuf_PrisaLor[2] == 'D') & (manuf_PrisaLor[3] == '0') & (manuf_PrisaLor[4] == '4') & (manuf_PrisaLor[5] == 'P') & (manuf_PrisaLor[6] == 'a')))
                     {
                         // 'M' shows power connected and 'B' shows power disconnected. Any other
                         // character leaves the power display unchanged.

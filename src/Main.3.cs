@@ -367,9 +367,10 @@ namespace QuasaVio
                             Thread.Sleep(100);
                         }
                         data = Communication.dataReceived();
-                        // Power reply "]ED04Pa". Index 7 is the supply: 'M' shows connected and
-                        // 'B' shows disconnected. Any other char leaves the previous display.
-                        if (data.Length > 7 && data[0] == ']' & data[1] == 'E' & data[2] == 'D' & data[3] == '0' & data[4] == '4' & data[5] == 'P' & data[6] == 'a')
+                        // Power reply "]ED04Pa", longer than 8 characters. Index 7 is the supply: 'M'
+                        // shows connected and 'B' shows disconnected. Any other char leaves the
+                        // previous display.
+                        if (data.Length > 8 && data[0] == ']' & data[1] == 'E' & data[2] == 'D' & data[3] == '0' & data[4] == '4' & data[5] == 'P' & data[6] == 'a')
                         {
                             if (data[7] == 'M')
                             {

@@ -635,9 +635,9 @@ namespace QuasaVio
 				btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
 				failed = 0;
 				string datain = "";
-				// SelectedItem must not be null here. If neither combo has a selection, ToString
-				// throws.
-				if (cmbAdjustPcCommunicationSpeed.SelectedItem.ToString() == "9600")
+				// A combo left empty, as an unknown speed code leaves it, matches no speed, so its
+				// step sends nothing.
+				if (cmbAdjustPcCommunicationSpeed.Text == "9600")
 				{
 					// No reply is read for the PC speed command. The device answers at its new
 					// speed, so the code waits 100 ms at 1200 baud, or 50 ms otherwise, and then
@@ -651,7 +651,7 @@ namespace QuasaVio
 						Thread.Sleep(50);
 					serialPort.BaudRate = 9600;
 				}
-				else if (cmbAdjustPcCommunicationSpeed.SelectedItem.ToString() == "19200")
+				else if (cmbAdjustPcCommunicationSpeed.Text == "19200")
 				{
 					Communication.set_baud_rate_pc(19200);
 					if (serialPort.BaudRate == 1200)
@@ -662,7 +662,7 @@ namespace QuasaVio
 						Thread.Sleep(50);
 					serialPort.BaudRate = 19200;
 				}
-				else if (cmbAdjustPcCommunicationSpeed.SelectedItem.ToString() == "38400")
+				else if (cmbAdjustPcCommunicationSpeed.Text == "38400")
 				{
 					Communication.set_baud_rate_pc(38400);
 					if (serialPort.BaudRate == 1200)
@@ -673,7 +673,7 @@ namespace QuasaVio
 						Thread.Sleep(50);
 					serialPort.BaudRate = 38400;
 				}
-				else if (cmbAdjustPcCommunicationSpeed.SelectedItem.ToString() == "57600")
+				else if (cmbAdjustPcCommunicationSpeed.Text == "57600")
 				{
 					Communication.set_baud_rate_pc(57600);
 					if (serialPort.BaudRate == 1200)
@@ -684,7 +684,7 @@ namespace QuasaVio
 						Thread.Sleep(50);
 					serialPort.BaudRate = 57600;
 				}
-				else if (cmbAdjustPcCommunicationSpeed.SelectedItem.ToString() == "115200")
+				else if (cmbAdjustPcCommunicationSpeed.Text == "115200")
 				{
 					Communication.set_baud_rate_pc(115200);
 					if (serialPort.BaudRate == 1200)
@@ -695,7 +695,7 @@ namespace QuasaVio
 						Thread.Sleep(50);
 					serialPort.BaudRate = 115200;
 				}
-				else if (cmbAdjustPcCommunicationSpeed.SelectedItem.ToString() == "1200")
+				else if (cmbAdjustPcCommunicationSpeed.Text == "1200")
 				{
 					Communication.set_baud_rate_pc(1200);
 					if (serialPort.BaudRate == 1200)
@@ -705,7 +705,7 @@ namespace QuasaVio
 					serialPort.BaudRate = 1200;
 				}
 
-				if (cmbAdjustPrinterCommunicationSpeed.SelectedItem.ToString() == "9600")
+				if (cmbAdjustPrinterCommunicationSpeed.Text == "9600")
 				{
 					// The printer speed command is retried up to five times until the "]ED02" plus
 					// ACK reply arrives. After five misses, failed is raised once.
@@ -724,9 +724,9 @@ namespace QuasaVio
 					if (count == 5)
 						failed++;
 					else
-						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(cmbAdjustPcCommunicationSpeed.Text);
+						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(serialPort.BaudRate.ToString());
 				}
-				else if (cmbAdjustPrinterCommunicationSpeed.SelectedItem.ToString() == "19200")
+				else if (cmbAdjustPrinterCommunicationSpeed.Text == "19200")
 				{
 					for (count = 0; count < 5; count++)
 					{
@@ -743,9 +743,9 @@ namespace QuasaVio
 					if (count == 5)
 						failed++;
 					else
-						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(cmbAdjustPcCommunicationSpeed.Text);
+						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(serialPort.BaudRate.ToString());
 				}
-				else if (cmbAdjustPrinterCommunicationSpeed.SelectedItem.ToString() == "38400")
+				else if (cmbAdjustPrinterCommunicationSpeed.Text == "38400")
 				{
 					for (count = 0; count < 5; count++)
 					{
@@ -762,9 +762,9 @@ namespace QuasaVio
 					if (count == 5)
 						failed++;
 					else
-						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(cmbAdjustPcCommunicationSpeed.Text);
+						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(serialPort.BaudRate.ToString());
 				}
-				else if (cmbAdjustPrinterCommunicationSpeed.SelectedItem.ToString() == "57600")
+				else if (cmbAdjustPrinterCommunicationSpeed.Text == "57600")
 				{
 					for (count = 0; count < 5; count++)
 					{
@@ -781,9 +781,9 @@ namespace QuasaVio
 					if (count == 5)
 						failed++;
 					else
-						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(cmbAdjustPcCommunicationSpeed.Text);
+						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(serialPort.BaudRate.ToString());
 				}
-				else if (cmbAdjustPrinterCommunicationSpeed.SelectedItem.ToString() == "115200")
+				else if (cmbAdjustPrinterCommunicationSpeed.Text == "115200")
 				{
 					for (count = 0; count < 5; count++)
 					{
@@ -800,9 +800,9 @@ namespace QuasaVio
 					if (count == 5)
 						failed++;
 					else
-						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(cmbAdjustPcCommunicationSpeed.Text);
+						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(serialPort.BaudRate.ToString());
 				}
-				else if (cmbAdjustPrinterCommunicationSpeed.SelectedItem.ToString() == "1200")
+				else if (cmbAdjustPrinterCommunicationSpeed.Text == "1200")
 				{
 					for (count = 0; count < 5; count++)
 					{
@@ -817,7 +817,7 @@ namespace QuasaVio
 					if (count == 5)
 						failed++;
 					else
-						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(cmbAdjustPcCommunicationSpeed.Text);
+						cmbBaudrates.SelectedIndex = cmbBaudrates.Items.IndexOf(serialPort.BaudRate.ToString());
 				}
 				// Dirty flags for both speed combos are cleared only when no step failed.
 				if (failed == 0)

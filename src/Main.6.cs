@@ -364,9 +364,9 @@ namespace QuasaVio {
                 // again use the "1"/"0" strings, so code reading the settings must compare
                 // strings, not booleans.
                 Properties.Settings.Default.BaudRate = cmbBaudrates.Text;
-                Properties.Settings.Default.Unitname = txbUnitName.Text;
+                Properties.Settings.Default.Unitname = cboUnitNameGeneral.Text;
                 Properties.Settings.Default.language = cmbLanguages.Text;
-                Properties.Settings.Default.Owner = txbOwner.Text;
+                Properties.Settings.Default.Owner = txbOwnerGeneral.Text;
 
                 // Both settings store the name without ".xml". Code that opens the file from these
                 // settings has to append the extension again.

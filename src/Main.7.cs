@@ -19,11 +19,12 @@ private void btnRestorSavedConfig_Click(object sender, System.EventArgs e)
             {
                 return;
             }
+            XmlTextReader reader = null;
             try
             {
                 // The path is the selected item plus ".xml". It has no directory, so it resolves
                 // against the process's current working directory.
-                XmlTextReader reader = new XmlTextReader(cboRestoreSavedConfig.SelectedItem + ".xml");
+                reader = new XmlTextReader(cboRestoreSavedConfig.SelectedItem + ".xml");
                 // With no resolver, references to external entities or DTDs in the file are not
                 // fetched.
                 reader.XmlResolver = null;
@@ -156,10 +157,12 @@ private void btnRestorSavedConfig_Click(object sender, System.EventArgs e)
             }
             catch
             {
-                // After this message the method does not return. It goes on to fill the form and
-                // apply the settings as they now stand in memory, which may mix earlier values
-                // with those read before the failure.
+                // The file is released and the method returns after this message, so the form and
+                // the unit keep their values: none of those read before the failure is applied.
+                if (reader != null)
+                    reader.Close();
                 MessageBox.Show("Failed to read file. Please retry or select a different file");
+                return;
             }
 
             // Disabling the form blocks user input while the controls are refilled and the Apply

@@ -39,25 +39,31 @@ namespace QuasaVio
                     // first. The same pause comes before each read in the settings writes below.
                     if (serialPort.BaudRate == 1200)
                         Thread.Sleep(100);
+                    int waits = 0;
                     do
                     {
-                        // Polls until something arrives. DoEvents keeps the form painting and
-                        // responding while it waits.
+                        // Polls until something arrives, five reads at most. DoEvents keeps the
+                        // form painting and responding while it waits.
                         rawevents = Communication.dataReceived(); Application.DoEvents();
-                    } while (rawevents == "");
+                    } while (rawevents == "" && ++waits < 5);
                     // The length check comes first so the fixed index reads cannot go past the end
                     // of a short reply.
-                    if (rawevents.Length > 7 && rawevents[0] == ']' && rawevents[1] == 'E' &&
+                    if (rawevents.Length > 9 && rawevents[0] == ']' && rawevents[1] == 'E' &&
                         rawevents[2] == 'D' && rawevents[3] == '0' && rawevents[4] == '5')
                     {
                         // For example, "0012" read from indexes 6 to 9 gives 18 events. If all
-                        // five tries fail, eventcount stays 0.
+                        // five tries fail, the backup stops below with a message.
                         eventcount = int.Parse(rawevents.Substring(6, 4), NumberStyles.HexNumber);
                         // 0x06 acknowledges the count reply before the event frames are read.
                         serialPort.Write("" + (char)0x06);
                         break;
                     }
                     count++;
+                }
+                if (count == 5)
+                {
+                    MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["noreception"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
                 }
                 string prevevent = "";
                 int finishedevents = 0;
@@ -80,10 +86,17 @@ namespace QuasaVio
                     // Clears the fields built up from the previous frame, because each field below
                     // is appended to character by character.
                     Main.EventBackup.Reset();
+                    int waits = 0;
                     do
                     {
                         rawevents = Communication.dataReceived(); Application.DoEvents();
-                    } while (rawevents == "");
+                    } while (rawevents == "" && ++waits < 5);
+                    // The unit sent no frame in five reads: the backup stops and says so.
+                    if (rawevents == "")
+                    {
+                        MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["noreception"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
                     // A valid event frame has '#' at index 5, ends in a carriage return and is
                     // longer than 7 characters. A frame identical to the last one written is
                     // skipped, so a repeat does not produce a second row or count twice.
@@ -337,15 +350,13 @@ namespace QuasaVio
                 }
                 /* Ack Delay */
                 int delay;
-                // An empty box means 1, and that value is written back so the box shows it. Text
-                // that is not numeric makes Convert.ToInt32 throw.
-                if (txbAckDelay.Text == "")
+                // An empty box, or text that is not a number, means 1, and that value is written
+                // back so the box shows it.
+                if (!int.TryParse(txbAckDelay.Text, out delay))
                 {
                     delay = 1;
                     txbAckDelay.Text = "1";
                 }
-                else
-                    delay = Convert.ToInt32(txbAckDelay.Text);
                 count = 0;
                 while (count < 5)
                 {

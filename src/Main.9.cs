@@ -703,11 +703,10 @@ namespace QuasaVio
         /// </summary>
         private void Morph00_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // For a digit, Handled stays false, so WinForms also inserts the typed key after this
-            // assignment.
-            if (Char.IsNumber(e.KeyChar)) { Morph00.Text = e.KeyChar.ToString(); return; }
-            if (e.KeyChar == 'a' | e.KeyChar == 'b' | e.KeyChar == 'c' | e.KeyChar == 'd' | e.KeyChar == 'e' | e.KeyChar == 'f') { Morph00.Text = e.KeyChar.ToString().ToUpper(); return; }
-            if (e.KeyChar == 'A' | e.KeyChar == 'B' | e.KeyChar == 'C' | e.KeyChar == 'D' | e.KeyChar == 'E' | e.KeyChar == 'F') { Morph00.Text = e.KeyChar.ToString(); return; }
+            // Handled is set after each assignment, so the typed key is not inserted as well.
+            if (Char.IsNumber(e.KeyChar)) { Morph00.Text = e.KeyChar.ToString(); e.Handled = true; return; }
+            if (e.KeyChar == 'a' | e.KeyChar == 'b' | e.KeyChar == 'c' | e.KeyChar == 'd' | e.KeyChar == 'e' | e.KeyChar == 'f') { Morph00.Text = e.KeyChar.ToString().ToUpper(); e.Handled = true; return; }
+            if (e.KeyChar == 'A' | e.KeyChar == 'B' | e.KeyChar == 'C' | e.KeyChar == 'D' | e.KeyChar == 'E' | e.KeyChar == 'F') { Morph00.Text = e.KeyChar.ToString(); e.Handled = true; return; }
             if (Char.IsControl(e.KeyChar)) { e.Handled = false; return; }
             if (e.KeyChar == ' ') { e.Handled = false; return; }
             e.Handled = true;
@@ -718,9 +717,9 @@ namespace QuasaVio
         /// </summary>
         private void Morph01_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Char.IsNumber(e.KeyChar)) { Morph01.Text = e.KeyChar.ToString(); return; }
-            if (e.KeyChar == 'a' | e.KeyChar == 'b' | e.KeyChar == 'c' | e.KeyChar == 'd' | e.KeyChar == 'e' | e.KeyChar == 'f') { Morph01.Text = e.KeyChar.ToString().ToUpper(); return; }
-            if (e.KeyChar == 'A' | e.KeyChar == 'B' | e.KeyChar == 'C' | e.KeyChar == 'D' | e.KeyChar == 'E' | e.KeyChar == 'F') { Morph01.Text = e.KeyChar.ToString(); return; }
+            if (Char.IsNumber(e.KeyChar)) { Morph01.Text = e.KeyChar.ToString(); e.Handled = true; return; }
+            if (e.KeyChar == 'a' | e.KeyChar == 'b' | e.KeyChar == 'c' | e.KeyChar == 'd' | e.KeyChar == 'e' | e.KeyChar == 'f') { Morph01.Text = e.KeyChar.ToString().ToUpper(); e.Handled = true; return; }
+            if (e.KeyChar == 'A' | e.KeyChar == 'B' | e.KeyChar == 'C' | e.KeyChar == 'D' | e.KeyChar == 'E' | e.KeyChar == 'F') { Morph01.Text = e.KeyChar.ToString(); e.Handled = true; return; }
             if (Char.IsControl(e.KeyChar)) { e.Handled = false; return; }
             if (e.KeyChar == ' ') { e.Handled = false; return; }
             e.Handled = true;
@@ -731,9 +730,9 @@ namespace QuasaVio
         /// </summary>
         private void Morph02_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Char.IsNumber(e.KeyChar)) { Morph02.Text = e.KeyChar.ToString(); return; }
-            if (e.KeyChar == 'a' | e.KeyChar == 'b' | e.KeyChar == 'c' | e.KeyChar == 'd' | e.KeyChar == 'e' | e.KeyChar == 'f') { Morph02.Text = e.KeyChar.ToString().ToUpper(); return; }
-            if (e.KeyChar == 'A' | e.KeyChar == 'B' | e.KeyChar == 'C' | e.KeyChar == 'D' | e.KeyChar == 'E' | e.KeyChar == 'F') { Morph02.Text = e.KeyChar.ToString(); return; }
+            if (Char.IsNumber(e.KeyChar)) { Morph02.Text = e.KeyChar.ToString(); e.Handled = true; return; }
+            if (e.KeyChar == 'a' | e.KeyChar == 'b' | e.KeyChar == 'c' | e.KeyChar == 'd' | e.KeyChar == 'e' | e.KeyChar == 'f') { Morph02.Text = e.KeyChar.ToString().ToUpper(); e.Handled = true; return; }
+            if (e.KeyChar == 'A' | e.KeyChar == 'B' | e.KeyChar == 'C' | e.KeyChar == 'D' | e.KeyChar == 'E' | e.KeyChar == 'F') { Morph02.Text = e.KeyChar.ToString(); e.Handled = true; return; }
             if (Char.IsControl(e.KeyChar)) { e.Handled = false; return; }
             if (e.KeyChar == ' ') { e.Handled = false; return; }
             e.Handled = true;

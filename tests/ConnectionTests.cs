@@ -97,6 +97,20 @@ namespace QuasaVio.Tests
         }
 
         [Fact]
+        public void APowerReplyCutAfterTheSupplyCountsAsUnanswered()
+        {
+            using (var link = new UnitLink(6))
+            using (var driver = new FormDriver())
+            {
+                link.Unit.CutReply = 'P';
+                link.Unit.CutLength = 8;
+                driver.Connect(link.Port);
+                Assert.Equal(new[] { driver.Text("noreception") }, driver.Messages);
+                Assert.True(driver.Get<Button>("btnConnect").Enabled);
+            }
+        }
+
+        [Fact]
         public void ThePollFollowsTheUnitStatus()
         {
             using (var link = new UnitLink(5))

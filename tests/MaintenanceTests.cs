@@ -35,6 +35,18 @@ namespace QuasaVio.Tests
             using (var link = new UnitLink(12))
             using (var driver = SettingsKit.Connected(link))
             {
+                // Speed codes the form has no speed for leave both lists empty: their steps send nothing.
+                link.Unit.PcSpeedCode = 3;
+                link.Unit.PrinterSpeedCode = 4;
+                driver.Click("btnRefresh");
+                Assert.Equal("", driver.Get<ComboBox>("cmbAdjustPcCommunicationSpeed").Text);
+                driver.Click("btnApplyAdjustCOmmunicationSpeed");
+                Assert.Equal(new byte[] { 3, 4 }, new[] { link.Unit.PcSpeedCode, link.Unit.PrinterSpeedCode });
+                driver.Choose("cmbAdjustPrinterCommunicationSpeed", "19200");
+                driver.Click("btnApplyAdjustCOmmunicationSpeed");
+                Assert.Equal(new byte[] { 3, 5 }, new[] { link.Unit.PcSpeedCode, link.Unit.PrinterSpeedCode });
+                Assert.True(driver.Get<TabControl>("tabControl1").Enabled);
+
                 driver.Choose("cmbAdjustPcCommunicationSpeed", "9600");
                 driver.Choose("cmbAdjustPrinterCommunicationSpeed", "38400");
                 driver.Click("btnApplyAdjustCOmmunicationSpeed");
@@ -156,6 +168,21 @@ namespace QuasaVio.Tests
                     target = Path.Combine(folder, "empty.txt");
                     driver.Click("btnBackUpMemory");
                     Assert.Single(File.ReadAllLines(target));
+
+                    // Two alike events: the repeat is skipped and not answered, so the unit sends no more.
+                    link.Unit.EventLog.AddRange(new[] { events[0], events[0] });
+                    target = Path.Combine(folder, "alike.txt");
+                    driver.Click("btnBackUpMemory");
+                    Assert.Equal(2, File.ReadAllLines(target).Length);
+                    // A count reply cut short, then a unit that answers nothing: no file is written.
+                    link.Unit.CutReply = 'e';
+                    link.Unit.CutLength = 8;
+                    target = Path.Combine(folder, "none.txt");
+                    driver.Click("btnBackUpMemory");
+                    link.Unit.Silent = true;
+                    driver.Click("btnBackUpMemory");
+                    Assert.False(File.Exists(target));
+                    Assert.Equal(new[] { "noreception", "noreception", "noreception" }.Select(driver.Text), driver.Messages);
                 }
             }
             finally
@@ -188,12 +215,15 @@ namespace QuasaVio.Tests
                     Assert.Equal(new[] { driver.Text("saveconfig") }, driver.Messages);
 
                     driver.Get<ComboBox>("cboUnitNameGeneral").Text = "Saved name";
+                    driver.Get<TextBox>("txbOwnerGeneral").Text = "Saved owner";
                     driver.Get<NumericUpDown>("nudListeninTimeoutL1").Value = 100;
                     driver.Get<NumericUpDown>("nudListenInTimeOutL2").Value = 50;
                     driver.Get<TextBox>("txbSaveConfigDisk").Text = name;
                     driver.Click("btnSaveConfigDisk");
                     Assert.True(File.Exists(file));
                     Assert.Equal(name, driver.Get<ComboBox>("cboRestoreSavedConfig").SelectedItem);
+                    // The settings keep the name and owner that the file holds.
+                    Assert.Equal(new object[] { "Saved name", "Saved owner" }, new[] { "Unitname", "Owner" }.Select(key => Settings()[key]));
 
                     driver.Get<ComboBox>("cboUnitNameGeneral").Text = "Other";
                     driver.Get<NumericUpDown>("nudListeninTimeoutL1").Value = 10;
@@ -209,6 +239,15 @@ namespace QuasaVio.Tests
                     Assert.Equal(50, link.Unit.GetConfig(87));
                     Assert.Equal(11, link.Unit.PcSpeedCode);
                     Assert.True(driver.Form.Enabled);
+
+                    // A file that cannot be read to its end changes neither the form nor the unit.
+                    File.WriteAllText(file, File.ReadAllText(file).Replace("<NumberofringsL1>", "<NumberofringsL1>x"));
+                    link.Unit.Name = "Kept";
+                    driver.Get<ComboBox>("cboUnitNameGeneral").Text = "Typed";
+                    driver.Click("btnRestorSavedConfig");
+                    Assert.Equal("Failed to read file. Please retry or select a different file", driver.Messages.Last());
+                    Assert.Equal("Kept", link.Unit.Name);
+                    Assert.Equal("Typed", driver.Get<ComboBox>("cboUnitNameGeneral").Text);
                 }
             }
             finally
@@ -229,9 +268,13 @@ namespace QuasaVio.Tests
                         }
                     }
                 }
-                object settings = typeof(Main).Assembly.GetType("QuasaVio.Properties.Settings").GetProperty("Default").GetValue(null);
-                settings.GetType().GetMethod("Reload").Invoke(settings, null);
+                Settings().Reload();
             }
+        }
+
+        private static System.Configuration.ApplicationSettingsBase Settings()
+        {
+            return (System.Configuration.ApplicationSettingsBase)typeof(Main).Assembly.GetType("QuasaVio.Properties.Settings").GetProperty("Default").GetValue(null);
         }
 
         [Fact]

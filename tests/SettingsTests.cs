@@ -110,7 +110,9 @@ namespace QuasaVio.Tests
                     Assert.Equal("5", driver.Get<TextBox>("txbAckDelay").Text);
                     driver.Check(true, "ckbAllEvents", "ckbCheckPrinter", "ckbSendYearSg", "ckbHeartbeat", "ckbCompressEnh", "ckbClearZero");
                     driver.Check(false, "ckbCheckLine", "ckbEnhancedMode", "ckb3x2instead4x1", "ckbSendDateTimeSG", "ckbSescoaSSvs4x2CS");
-                    driver.Type("Morph01", 'b');
+                    // A hex key replaces the tone's text and is not typed in after it.
+                    Assert.True(driver.Type("Morph00", '0').Handled);
+                    Assert.True(driver.Type("Morph01", 'b').Handled);
                     Assert.True(driver.Type("Morph01", 'g').Handled);
                     Assert.Equal("B", driver.Get<TextBox>("Morph01").Text);
                     driver.Get<TextBox>("Morph05").Text = "";
@@ -136,6 +138,13 @@ namespace QuasaVio.Tests
                     Assert.Equal("B", driver.Get<TextBox>("Morph01").Text);
                     Assert.True(driver.Get<CheckBox>("ckbClearZero").Checked);
                     Assert.True(driver.Get<RadioButton>("rbSerialPrinter").Checked);
+
+                    // A digit that is not 0-9, such as an Arabic-Indic one, is sent as an empty box is: 1.
+                    driver.Type("txbAckDelay", '\u0663');
+                    driver.Click("btnApplyOutput");
+                    Assert.Equal(1, link.Unit.GetConfig(17));
+                    Assert.Equal("1", driver.Get<TextBox>("txbAckDelay").Text);
+                    Assert.Empty(driver.Messages);
                 }
             }
         }
@@ -221,7 +230,7 @@ namespace QuasaVio.Tests
         }
 
         [Fact]
-        public void ClickingTheMainListDoesNotGrowIt()
+        public void ClickingTheMainOrSecondaryListRebuildsItWithoutTheOtherListsChoice()
         {
             using (var driver = new FormDriver())
             {
@@ -230,6 +239,12 @@ namespace QuasaVio.Tests
                 driver.Raise("cmbMain", "OnClick", System.EventArgs.Empty);
                 driver.Raise("cmbMain", "OnClick", System.EventArgs.Empty);
                 Assert.Equal(new object[] { driver.Text("serial"), driver.Text("usb"), driver.Text("none") }, driver.Get<ComboBox>("cmbMain").Items.Cast<object>());
+
+                driver.Choose("cmbMain", driver.Text("usb"));
+                // The caret stands in the main list's text with nothing selected.
+                driver.Get<ComboBox>("cmbMain").SelectionLength = 0;
+                driver.Raise("cmbSecondary", "OnClick", System.EventArgs.Empty);
+                Assert.Equal(new object[] { driver.Text("none"), driver.Text("serial") }, driver.Get<ComboBox>("cmbSecondary").Items.Cast<object>());
             }
         }
     }

@@ -51,6 +51,10 @@ namespace QuasaVio.Stubs
         public int Acks;
         // Answers nothing and changes nothing while set, as a unit switched off.
         public bool Silent;
+        // Replies to this command letter ('P' for "Pa", 'e' for the log count) are cut to
+        // CutLength chars, as on a noisy line; '\0' cuts none.
+        public char CutReply;
+        public int CutLength;
 
         public const int ConfigOffset = 7;
         private static readonly Encoding latin1 = Encoding.GetEncoding(28591);
@@ -486,6 +490,8 @@ namespace QuasaVio.Stubs
                         }
                         break;
                 }
+                if (reply != null && c == CutReply)
+                    reply = reply.Substring(0, Math.Min(CutLength, reply.Length));
             }
             if (reply != null)
                 Write(reply);
