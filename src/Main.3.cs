@@ -1270,7 +1270,9 @@ namespace QuasaVio
                             // end.
                             return;
                         }
-
+                        // The form shows no connection, so the port is let go; the maintenance-only
+                        // layout above keeps it open for its operations.
+                        Communication.serialPortClose();
                     }
 
                     // Rebuilds the tabs removed by the maintenance-only layout. General, Receiver,

@@ -167,13 +167,17 @@ namespace QuasaVio
                             // Remembered so that an identical frame that follows is ignored.
                             prevevent = rawevents;
                             finishedevents++;
-                            // The ACK is sent only after the row is written. A frame that throws
-                            // during parsing or writing is not acknowledged or counted, and the
-                            // loop waits for the next frame.
+                            // The ACK is sent only after the row is written. The unit sends
+                            // nothing more until then, so a frame that throws during parsing or
+                            // writing ends the backup with the error's message.
                             serialPort.Write("" + (char)0x06);
 
                         }
-                        catch (Exception) { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                            return;
+                        }
                     }
 
                 }
@@ -476,13 +480,13 @@ namespace QuasaVio
                 // more write step.
                 if (failed == 0)
                     ResetTabSaveMonitor();
-                if ((failed != 0) && (failed != 5) && (cmbOutputFormat.Text == ""))
+                if ((failed != 0) && (failed != 6) && (cmbOutputFormat.Text == ""))
                     MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["notsuccesful"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                if ((failed == 5) && (cmbOutputFormat.Text == ""))
+                if ((failed == 6) && (cmbOutputFormat.Text == ""))
                     MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["noconfiguration"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                if ((failed == 6) && (cmbOutputFormat.Text != ""))
+                if ((failed == 7) && (cmbOutputFormat.Text != ""))
                     MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["noconfiguration"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                if ((failed != 0) && (failed != 6) && (cmbOutputFormat.Text != ""))
+                if ((failed != 0) && (failed != 7) && (cmbOutputFormat.Text != ""))
                     MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["notsuccesful"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 // When this is called in code with a null sender, failed is kept so the caller can
                 // read the result.
