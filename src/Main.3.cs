@@ -31,10 +31,10 @@ namespace QuasaVio
             btnConnect.Enabled = false;
             if (cmbPorts.Enabled == true)
             {
-                // Counts the queries that got no valid reply after 5 tries. Ten queries add to it:
-                // name, owner, firmware, display block, power, clock, full config, PC baud,
-                // printer baud and status. So 10 means the unit answered nothing. Serial number,
-                // buzzer and printer port are not counted.
+                // Counts the queries that got no valid reply after 5 tries. Thirteen queries add to
+                // it: name, owner, serial number, buzzer, firmware, display block, power, clock,
+                // full config, printer port, PC baud, printer baud and status. So 13 means the
+                // unit answered nothing.
                 failed = 0;
                 #region connect
                 try
