@@ -597,19 +597,19 @@ namespace QuasaVio
                             {
                                 // IndexOf returns -1 when the text is not in the list, and
                                 // SelectedIndex = -1 clears the selection.
-                                cmbOutputFormat.SelectedIndex = cmbOutputFormat.Items.IndexOf((string)oDS2.Tables[0].Rows[0]["mcdi"]);
+                                cmbOutputFormat.SelectedIndex = cmbOutputFormat.Items.IndexOf((string)dsFrench.Tables[0].Rows[0]["mcdi"]);
                             }
                             else if (outputF == "01")
                             {
-                                cmbOutputFormat.SelectedIndex = cmbOutputFormat.Items.IndexOf((string)oDS2.Tables[0].Rows[0]["surgard"]);
+                                cmbOutputFormat.SelectedIndex = cmbOutputFormat.Items.IndexOf((string)dsFrench.Tables[0].Rows[0]["surgard"]);
                             }
                             else if (outputF == "02")
                             {
-                                cmbOutputFormat.SelectedIndex = cmbOutputFormat.Items.IndexOf((string)oDS2.Tables[0].Rows[0]["ademco"]);
+                                cmbOutputFormat.SelectedIndex = cmbOutputFormat.Items.IndexOf((string)dsFrench.Tables[0].Rows[0]["ademco"]);
                             }
                             else if (outputF == "03")
                             {
-                                cmbOutputFormat.SelectedIndex = cmbOutputFormat.Items.IndexOf((string)oDS2.Tables[0].Rows[0]["mcdi"]);
+                                cmbOutputFormat.SelectedIndex = cmbOutputFormat.Items.IndexOf((string)dsFrench.Tables[0].Rows[0]["mcdi"]);
                             }
                             else
                             {
@@ -719,7 +719,7 @@ namespace QuasaVio
                             // = 04, pc
                             else if ((o52 & 4) == 4)
                             {
-                                cmbCallerId.SelectedIndex = cmbCallerId.Items.IndexOf((string)oDS1.Tables[0].Rows[0]["pc"]);
+                                cmbCallerId.SelectedIndex = cmbCallerId.Items.IndexOf((string)dsEnglish.Tables[0].Rows[0]["pc"]);
                             }
                             else
                             {

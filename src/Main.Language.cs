@@ -22,12 +22,12 @@ namespace QuasaVio
             // All six files are loaded, not only the chosen one. The status blocks below have to
             // recognise a text written in whichever language was active before, so every
             // language's strings must be available at the same time.
-            oDS.ReadXml("XMLArabic.xml");
-            oDS1.ReadXml("XMLEnglish.xml");
-            oDS2.ReadXml("XMLFrench.xml");
-            oDS3.ReadXml("XMLSpanish.xml");
-            oDS4.ReadXml("XMLDeutsch.xml");
-            oDS5.ReadXml("XMLChinese.xml");
+            dsArabic.ReadXml("XMLArabic.xml");
+            dsEnglish.ReadXml("XMLEnglish.xml");
+            dsFrench.ReadXml("XMLFrench.xml");
+            dsSpanish.ReadXml("XMLSpanish.xml");
+            dsGerman.ReadXml("XMLDeutsch.xml");
+            dsChinese.ReadXml("XMLChinese.xml");
 
 
 
@@ -187,14 +187,14 @@ namespace QuasaVio
             // "serialenable" string of any language means "enabled". The | operator does not
             // short-circuit, so all six lookups always run, and every file therefore needs this
             // key.
-            if (lblSerialPort.Text == (string)oDS1.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)oDS.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)oDS2.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)oDS3.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)oDS4.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)oDS5.Tables[0].Rows[0]["serialenable"])
+            if (lblSerialPort.Text == (string)dsEnglish.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)dsArabic.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)dsFrench.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)dsSpanish.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)dsGerman.Tables[0].Rows[0]["serialenable"] | lblSerialPort.Text == (string)dsChinese.Tables[0].Rows[0]["serialenable"])
             {
                 lblSerialPort.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["serialenable"];
                 // txbPc2 mirrors the serial state only in the enable and disable cases. In the
                 // fallback case it keeps its earlier text.
                 txbPc2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["serialenable"];
             }
-            else if (lblSerialPort.Text == (string)oDS1.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)oDS.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)oDS2.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)oDS3.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)oDS4.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)oDS5.Tables[0].Rows[0]["serialdesable"])
+            else if (lblSerialPort.Text == (string)dsEnglish.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)dsArabic.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)dsFrench.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)dsSpanish.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)dsGerman.Tables[0].Rows[0]["serialdesable"] | lblSerialPort.Text == (string)dsChinese.Tables[0].Rows[0]["serialdesable"])
             {
                 lblSerialPort.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["serialdesable"];
                 txbPc2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["serialdesable"];
@@ -208,13 +208,13 @@ namespace QuasaVio
 
             // The USB status uses the same matching as the serial block above. txbPc1 is updated
             // only when a known enable or disable state is found.
-            if (lblUsb.Text == (string)oDS1.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)oDS.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)oDS2.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)oDS3.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)oDS4.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)oDS5.Tables[0].Rows[0]["usbenable"])
+            if (lblUsb.Text == (string)dsEnglish.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)dsArabic.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)dsFrench.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)dsSpanish.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)dsGerman.Tables[0].Rows[0]["usbenable"] | lblUsb.Text == (string)dsChinese.Tables[0].Rows[0]["usbenable"])
             {
 
                 lblUsb.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["usbenable"];
                 txbPc1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["usbenable"];
             }
-            else if (lblUsb.Text == (string)oDS1.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)oDS.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)oDS2.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)oDS3.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)oDS4.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)oDS5.Tables[0].Rows[0]["usbdesable"])
+            else if (lblUsb.Text == (string)dsEnglish.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)dsArabic.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)dsFrench.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)dsSpanish.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)dsGerman.Tables[0].Rows[0]["usbdesable"] | lblUsb.Text == (string)dsChinese.Tables[0].Rows[0]["usbdesable"])
             {
                 lblUsb.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["usbdesable"];
                 txbPc1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["usbdesable"];
@@ -227,23 +227,23 @@ namespace QuasaVio
             // The battery label can be in one of five levels, battery0 to battery4. The first
             // level whose text matches in any language is re-emitted in the new language. If two
             // levels share the same text in some file, the lower level wins.
-            if (lblBattery.Text == (string)oDS.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery0"])
+            if (lblBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery0"] | lblBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery0"])
             {
                 lblBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery0"];
             }
-            else if (lblBattery.Text == (string)oDS.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery1"])
+            else if (lblBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery1"] | lblBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery1"])
             {
                 lblBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery1"];
             }
-            else if (lblBattery.Text == (string)oDS.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery2"])
+            else if (lblBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery2"] | lblBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery2"])
             {
                 lblBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery2"];
             }
-            else if (lblBattery.Text == (string)oDS.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery3"])
+            else if (lblBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery3"] | lblBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery3"])
             {
                 lblBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery3"];
             }
-            else if (lblBattery.Text == (string)oDS.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery4"])
+            else if (lblBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery4"] | lblBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery4"])
             {
                 lblBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery4"];
             }
@@ -256,23 +256,23 @@ namespace QuasaVio
 
             // Unlike the label above, this text box has no fallback branch. An unmatched value,
             // including an empty one, is left untouched.
-            if (txbBattery.Text == (string)oDS.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery0"])
+            if (txbBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery0"] | txbBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery0"])
             {
                 txbBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery0"];
             }
-            else if (txbBattery.Text == (string)oDS.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery1"])
+            else if (txbBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery1"] | txbBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery1"])
             {
                 txbBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery1"];
             }
-            else if (txbBattery.Text == (string)oDS.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery2"])
+            else if (txbBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery2"] | txbBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery2"])
             {
                 txbBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery2"];
             }
-            else if (txbBattery.Text == (string)oDS.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery3"])
+            else if (txbBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery3"] | txbBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery3"])
             {
                 txbBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery3"];
             }
-            else if (txbBattery.Text == (string)oDS.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)oDS1.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)oDS2.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)oDS3.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)oDS4.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)oDS5.Tables[0].Rows[0]["battery4"])
+            else if (txbBattery.Text == (string)dsArabic.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)dsEnglish.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)dsFrench.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)dsSpanish.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)dsGerman.Tables[0].Rows[0]["battery4"] | txbBattery.Text == (string)dsChinese.Tables[0].Rows[0]["battery4"])
             {
                 txbBattery.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["battery4"];
             }
@@ -281,11 +281,11 @@ namespace QuasaVio
 
             // Only the connected and disconnected states are translated. Any other text in
             // txbPower is left as it is.
-            if (txbPower.Text == (string)oDS.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)oDS1.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)oDS2.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)oDS3.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)oDS4.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)oDS5.Tables[0].Rows[0]["powerconnected"])
+            if (txbPower.Text == (string)dsArabic.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)dsEnglish.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)dsFrench.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)dsSpanish.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)dsGerman.Tables[0].Rows[0]["powerconnected"] | txbPower.Text == (string)dsChinese.Tables[0].Rows[0]["powerconnected"])
             {
                 txbPower.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["powerconnected"];
             }
-            else if (txbPower.Text == (string)oDS.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)oDS1.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)oDS2.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)oDS3.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)oDS4.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)oDS5.Tables[0].Rows[0]["powerdisconnected"])
+            else if (txbPower.Text == (string)dsArabic.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)dsEnglish.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)dsFrench.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)dsSpanish.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)dsGerman.Tables[0].Rows[0]["powerdisconnected"] | txbPower.Text == (string)dsChinese.Tables[0].Rows[0]["powerdisconnected"])
             {
                 txbPower.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["powerdisconnected"];
             }
@@ -293,11 +293,11 @@ namespace QuasaVio
 
             // The power label falls back to the generic "power" caption when it shows neither
             // state.
-            if (lblPower.Text == (string)oDS.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)oDS1.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)oDS2.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)oDS3.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)oDS4.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)oDS5.Tables[0].Rows[0]["powerconnected"])
+            if (lblPower.Text == (string)dsArabic.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)dsEnglish.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)dsFrench.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)dsSpanish.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)dsGerman.Tables[0].Rows[0]["powerconnected"] | lblPower.Text == (string)dsChinese.Tables[0].Rows[0]["powerconnected"])
             {
                 lblPower.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["powerconnected"];
             }
-            else if (lblPower.Text == (string)oDS.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)oDS1.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)oDS2.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)oDS3.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)oDS4.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)oDS5.Tables[0].Rows[0]["powerdisconnected"])
+            else if (lblPower.Text == (string)dsArabic.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)dsEnglish.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)dsFrench.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)dsSpanish.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)dsGerman.Tables[0].Rows[0]["powerdisconnected"] | lblPower.Text == (string)dsChinese.Tables[0].Rows[0]["powerdisconnected"])
             {
                 lblPower.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["powerdisconnected"];
             }
@@ -311,22 +311,22 @@ namespace QuasaVio
             // Line 1 has four known states: unknown, absent, present and busy. The label decides
             // which state applies, and the text box is always rewritten to match it, so the two
             // never show different states after a language change.
-            if (lblLine1.Text == (string)oDS.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)oDS1.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)oDS2.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)oDS3.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)oDS4.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)oDS5.Tables[0].Rows[0]["l1unknown"])
+            if (lblLine1.Text == (string)dsArabic.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)dsEnglish.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)dsFrench.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)dsSpanish.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)dsGerman.Tables[0].Rows[0]["l1unknown"] | lblLine1.Text == (string)dsChinese.Tables[0].Rows[0]["l1unknown"])
             {
                 lblLine1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l1unknown"];
                 txbLine1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l1unknown"];
             }
-            else if (lblLine1.Text == (string)oDS.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)oDS1.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)oDS2.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)oDS3.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)oDS4.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)oDS5.Tables[0].Rows[0]["l1absent"])
+            else if (lblLine1.Text == (string)dsArabic.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)dsEnglish.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)dsFrench.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)dsSpanish.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)dsGerman.Tables[0].Rows[0]["l1absent"] | lblLine1.Text == (string)dsChinese.Tables[0].Rows[0]["l1absent"])
             {
                 lblLine1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l1absent"];
                 txbLine1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l1absent"];
             }
-            else if (lblLine1.Text == (string)oDS.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)oDS1.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)oDS2.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)oDS3.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)oDS4.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)oDS5.Tables[0].Rows[0]["l1present"])
+            else if (lblLine1.Text == (string)dsArabic.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)dsEnglish.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)dsFrench.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)dsSpanish.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)dsGerman.Tables[0].Rows[0]["l1present"] | lblLine1.Text == (string)dsChinese.Tables[0].Rows[0]["l1present"])
             {
                 lblLine1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l1present"];
                 txbLine1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l1present"];
             }
-            else if (lblLine1.Text == (string)oDS.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)oDS1.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)oDS2.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)oDS3.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)oDS4.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)oDS5.Tables[0].Rows[0]["l1busy"])
+            else if (lblLine1.Text == (string)dsArabic.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)dsEnglish.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)dsFrench.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)dsSpanish.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)dsGerman.Tables[0].Rows[0]["l1busy"] | lblLine1.Text == (string)dsChinese.Tables[0].Rows[0]["l1busy"])
             {
                 lblLine1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l1busy"];
                 txbLine1.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l1busy"];
@@ -342,22 +342,22 @@ namespace QuasaVio
 
 
             // Line 2 follows the same four-state matching as line 1, using its own l2 keys.
-            if (lblLine2.Text == (string)oDS.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)oDS1.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)oDS2.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)oDS3.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)oDS4.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)oDS5.Tables[0].Rows[0]["l2unknown"])
+            if (lblLine2.Text == (string)dsArabic.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)dsEnglish.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)dsFrench.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)dsSpanish.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)dsGerman.Tables[0].Rows[0]["l2unknown"] | lblLine2.Text == (string)dsChinese.Tables[0].Rows[0]["l2unknown"])
             {
                 lblLine2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l2unknown"];
                 txbLine2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l2unknown"];
             }
-            else if (lblLine2.Text == (string)oDS.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)oDS1.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)oDS2.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)oDS3.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)oDS4.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)oDS5.Tables[0].Rows[0]["l2absent"])
+            else if (lblLine2.Text == (string)dsArabic.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)dsEnglish.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)dsFrench.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)dsSpanish.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)dsGerman.Tables[0].Rows[0]["l2absent"] | lblLine2.Text == (string)dsChinese.Tables[0].Rows[0]["l2absent"])
             {
                 lblLine2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l2absent"];
                 txbLine2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l2absent"];
             }
-            else if (lblLine2.Text == (string)oDS.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)oDS1.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)oDS2.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)oDS3.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)oDS4.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)oDS5.Tables[0].Rows[0]["l2present"])
+            else if (lblLine2.Text == (string)dsArabic.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)dsEnglish.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)dsFrench.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)dsSpanish.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)dsGerman.Tables[0].Rows[0]["l2present"] | lblLine2.Text == (string)dsChinese.Tables[0].Rows[0]["l2present"])
             {
                 lblLine2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l2present"];
                 txbLine2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l2present"];
             }
-            else if (lblLine2.Text == (string)oDS.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)oDS1.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)oDS2.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)oDS3.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)oDS4.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)oDS5.Tables[0].Rows[0]["l2busy"])
+            else if (lblLine2.Text == (string)dsArabic.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)dsEnglish.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)dsFrench.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)dsSpanish.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)dsGerman.Tables[0].Rows[0]["l2busy"] | lblLine2.Text == (string)dsChinese.Tables[0].Rows[0]["l2busy"])
             {
                 lblLine2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l2busy"];
                 txbLine2.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["l2busy"];
@@ -370,12 +370,12 @@ namespace QuasaVio
 
             // The printer text box changes only for the present and absent states. In the fallback
             // case only the label is reset to the "printer" caption.
-            if (lblPrinter.Text == (string)oDS.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)oDS1.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)oDS2.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)oDS3.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)oDS4.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)oDS5.Tables[0].Rows[0]["printerpresent"])
+            if (lblPrinter.Text == (string)dsArabic.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)dsEnglish.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)dsFrench.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)dsSpanish.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)dsGerman.Tables[0].Rows[0]["printerpresent"] | lblPrinter.Text == (string)dsChinese.Tables[0].Rows[0]["printerpresent"])
             {
                 lblPrinter.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["printerpresent"];
                 txbPrinter.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["printerpresent"];
             }
-            else if (lblPrinter.Text == (string)oDS.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)oDS1.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)oDS2.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)oDS3.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)oDS4.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)oDS5.Tables[0].Rows[0]["printerabsent"])
+            else if (lblPrinter.Text == (string)dsArabic.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)dsEnglish.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)dsFrench.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)dsSpanish.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)dsGerman.Tables[0].Rows[0]["printerabsent"] | lblPrinter.Text == (string)dsChinese.Tables[0].Rows[0]["printerabsent"])
             {
                 lblPrinter.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["printerabsent"];
                 txbPrinter.Text = (string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["printerabsent"];

@@ -564,19 +564,19 @@ namespace QuasaVio
 
         /// <summary>
         /// The value chosen as secondary is removed from the main list so the same channel cannot
-        /// be picked twice. oDS1 and oDS2 are both checked, so the text of either table gets
+        /// be picked twice. dsEnglish and dsFrench are both checked, so the text of either table gets
         /// matched.
         /// </summary>
         private void cmbSecondary_TextChanged(object sender, EventArgs e)
         {
-            if (cmbSecondary.Text == (string)oDS1.Tables[0].Rows[0]["serial"])//if secondary is serial the main shouldn't have serial in dropdown
-            { cmbMain.Items.Remove((string)oDS1.Tables[0].Rows[0]["serial"]); }
+            if (cmbSecondary.Text == (string)dsEnglish.Tables[0].Rows[0]["serial"])//if secondary is serial the main shouldn't have serial in dropdown
+            { cmbMain.Items.Remove((string)dsEnglish.Tables[0].Rows[0]["serial"]); }
                 
-            if (cmbSecondary.Text == (string)oDS1.Tables[0].Rows[0]["usb"])//if secondary is usb the main shouldn't have usb in dropdown
-            { cmbMain.Items.Remove((string)oDS1.Tables[0].Rows[0]["usb"]); }
+            if (cmbSecondary.Text == (string)dsEnglish.Tables[0].Rows[0]["usb"])//if secondary is usb the main shouldn't have usb in dropdown
+            { cmbMain.Items.Remove((string)dsEnglish.Tables[0].Rows[0]["usb"]); }
             
-            if(cmbSecondary.Text == (string)oDS2.Tables[0].Rows[0]["serial"])//this is fall back code
-            { cmbMain.Items.Remove((string)oDS2.Tables[0].Rows[0]["serial"]); }
+            if(cmbSecondary.Text == (string)dsFrench.Tables[0].Rows[0]["serial"])//this is fall back code
+            { cmbMain.Items.Remove((string)dsFrench.Tables[0].Rows[0]["serial"]); }
         }
 
         private void cmbMain_TextChanged(object sender, EventArgs e)

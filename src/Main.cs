@@ -16,12 +16,12 @@ namespace QuasaVio
         const int WM_DEVICECHANGE = 0x0219;
 
         // The six language files, read at each language change (see Chose_languege).
-        static DataSet oDS = new DataSet();   // Arabic
-        static DataSet oDS1 = new DataSet();  // English
-        static DataSet oDS2 = new DataSet();  // French
-        static DataSet oDS3 = new DataSet();  // Spanish
-        static DataSet oDS4 = new DataSet();  // German
-        static DataSet oDS5 = new DataSet();  // Chinese
+        static DataSet dsArabic = new DataSet();
+        static DataSet dsEnglish = new DataSet();
+        static DataSet dsFrench = new DataSet();
+        static DataSet dsSpanish = new DataSet();
+        static DataSet dsGerman = new DataSet();
+        static DataSet dsChinese = new DataSet();
 
         // Retry counter, failed commands, 1 while a sequence talks to the unit, failed connects.
         int count = 0;
@@ -314,40 +314,40 @@ namespace QuasaVio
         }
       
         /// <summary>
-        /// Maps the combo box position to a language DataSet: index 0 gives oDS1, 1 gives oDS2, 2
-        /// gives oDS, 3 to 5 give oDS3 to oDS5. Any other index, including -1 when nothing is
-        /// selected, falls back to oDS1, so the item order in the combo box must match this
-        /// mapping.
+        /// Maps the combo box position to a language DataSet: index 0 gives dsEnglish, 1 dsFrench,
+        /// 2 dsArabic, 3 dsSpanish, 4 dsGerman and 5 dsChinese. Any other index, including -1 when
+        /// nothing is selected, falls back to dsEnglish, so the item order in the combo box must
+        /// match this mapping.
         /// </summary>
         public static DataSet Chose_languege(ComboBox cmb)
             {
                 if (cmb.SelectedIndex == 0)
                     {
-                        return oDS1;
+                        return dsEnglish;
                     }
                 else if (cmb.SelectedIndex == 1)
                     {
-                        return oDS2;
+                        return dsFrench;
                     }
                 else if (cmb.SelectedIndex == 2)
                     {
-                        return oDS;
+                        return dsArabic;
                     }
                 else if (cmb.SelectedIndex == 3)
                     {
-                        return oDS3;
+                        return dsSpanish;
                     }
                 else if (cmb.SelectedIndex == 4)
                     {
-                        return oDS4;
+                        return dsGerman;
                     }
                 else if (cmb.SelectedIndex == 5)
                     {
-                        return oDS5;
+                        return dsChinese;
                     }
                 else
                     {
-                        return oDS1;
+                        return dsEnglish;
                     }
              }  
 
@@ -383,7 +383,7 @@ namespace QuasaVio
             }
             else
             {
-                MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["comport_exeption"], (string)oDS1.Tables[0].Rows[0]["comport"], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["comport_exeption"], (string)dsEnglish.Tables[0].Rows[0]["comport"], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         }
