@@ -226,7 +226,7 @@ namespace QuasaVio
             int miscsettings1 = 0x00, miscsettings2 = 0x00;
             if (Communication.testCom(cmbPorts))
             {
-                test = 0;
+                busy = 0;
                 // These controls are disabled during the exchange so no other command can be sent
                 // until the writes finish. They are enabled again at the end.
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
@@ -492,7 +492,7 @@ namespace QuasaVio
                 // read the result.
                 if (sender != null)
                     failed = 0;
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
                 return;
             }
@@ -557,7 +557,7 @@ namespace QuasaVio
         {
             if (Communication.testCom(cmbPorts))
             {
-                test = 1;
+                busy = 1;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
                 string socket_status;
                 string datetime = "";
@@ -608,7 +608,7 @@ namespace QuasaVio
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
                 if (failed != 0)
                     MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["notsuccesful"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                test = 0;
+                busy = 0;
                 return;
             }
             else

@@ -340,7 +340,7 @@ namespace QuasaVio
 		}
 
 		/// <summary>
-		/// Loads firmware onto the device. Buttons and tabs are disabled and test is set to 1 while
+		/// Loads firmware onto the device. Buttons and tabs are disabled and busy is set to 1 while
 		/// it runs, so other handlers do not talk to the port at the same time. The actual update
 		/// only runs on the maintenance tab.
 		/// </summary>
@@ -351,7 +351,7 @@ namespace QuasaVio
 			else
 			{
 				btnUpdate.Enabled = false;
-				test = 1;
+				busy = 1;
 				btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
 				btnConnect.Enabled = false;
 				try
@@ -377,7 +377,7 @@ namespace QuasaVio
 								Thread.Sleep(2000);
 								Communication.serialPortOpen(false);
 								cmbPorts.SelectedItem = comNumber;
-								test = 0;
+								busy = 0;
 								btnUpdate.Enabled = true;
 								btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
 								btnConnect.Enabled = true;
@@ -385,7 +385,7 @@ namespace QuasaVio
 							else
 							{
 								btnUpdate.Enabled = true;
-								test = 0;
+								busy = 0;
 								tabControl1.Enabled = true;
 								btnConnect.Enabled = true;
 							}
@@ -397,7 +397,7 @@ namespace QuasaVio
 					MessageBox.Show(ex.Message, "Error!");
 				}
 				// Whatever the outcome, the form is usable again and the status poll resumes.
-				test = 0;
+				busy = 0;
 				btnUpdate.Enabled = btnConnect.Enabled = true;
 				btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
 			}
@@ -572,7 +572,7 @@ namespace QuasaVio
 		{
 			if (Communication.testCom(cmbPorts))
 			{
-				test = 1;
+				busy = 1;
 				failed = 0;
 				string datain = "";
 				byte[] DataByte = new byte[7];
@@ -614,7 +614,7 @@ namespace QuasaVio
 				// as it is, so the caller can add up failures across several apply steps.
 				if (sender != null)
 					failed = 0;
-				test = 0;
+				busy = 0;
 			}
 			else
 				MessageBox.Show(Chose_languege(cmbLanguages).Tables[0].Rows[0]["comport_exeption"].ToString(), Chose_languege(cmbLanguages).Tables[0].Rows[0]["comport"].ToString(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -631,7 +631,7 @@ namespace QuasaVio
 		{
 			if (Communication.testCom(cmbPorts))
 			{
-				test = 1;
+				busy = 1;
 				btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
 				failed = 0;
 				string datain = "";
@@ -833,7 +833,7 @@ namespace QuasaVio
 					MessageBox.Show(Chose_languege(cmbLanguages).Tables[0].Rows[0]["noconfiguration"].ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				if (sender != null)
 					failed = 0;
-				test = 0;
+				busy = 0;
 				// Controls are re-enabled on every path through this branch, whether or not the
 				// device acknowledged.
 				btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;

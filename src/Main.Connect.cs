@@ -57,7 +57,7 @@ namespace QuasaVio
                     }
                     // Raised only while the read sequence runs. The finally block lowers it on
                     // every exit, including the early return when the port fails to open.
-                    test = 1;
+                    busy = 1;
                     btnRefresh.Enabled = false;
 
                     btnSync.Enabled = false;
@@ -1295,7 +1295,7 @@ namespace QuasaVio
                 finally
                 {
                     // Runs on every exit from the try, including both early returns.
-                    test = 0;
+                    busy = 0;
                 }
                 #endregion
             }

@@ -19,7 +19,7 @@ namespace QuasaVio
             if (Communication.testCom(cmbPorts) == true)
             {
                
-                test = 1;
+                busy = 1;
                 // These controls are disabled for the whole serial exchange and re-enabled at the
                 // end of the branch, so nothing else can start talking to the port meanwhile.
                 btnTraffic.Enabled  = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
@@ -136,7 +136,7 @@ namespace QuasaVio
                 {
                     failed = 0;
                 }
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
             }
             else
@@ -153,7 +153,7 @@ namespace QuasaVio
         {
             if (Communication.testCom(cmbPorts) == true)
             {
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
                 string recString;
                 int lredvar = 0;
@@ -231,7 +231,7 @@ namespace QuasaVio
                         this.ResetTabSaveMonitor();
                     }
                 }
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
 
             }
@@ -485,7 +485,7 @@ namespace QuasaVio
         {
             if (Communication.testCom(cmbPorts) == true)
             {
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
                 string recString;
                 if (cboUnitNameGeneral.Text != "")
@@ -534,7 +534,7 @@ namespace QuasaVio
                 {
                     MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["unitnamenotsuccess"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
             }
             else
@@ -551,7 +551,7 @@ namespace QuasaVio
         {
             if (Communication.testCom(cmbPorts) == true)
             {
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
                 string recString;
                 if (txbOwnerGeneral.Text != "")
@@ -595,7 +595,7 @@ namespace QuasaVio
                 {
                     MessageBox.Show((string)Chose_languege(cmbLanguages).Tables[0].Rows[0]["ownernotsuccess"], "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
             }
             else

@@ -11,10 +11,10 @@ namespace QuasaVio
             if (Communication.testCom(cmbPorts)) // testing the port here
             {
                 // failed counts the commands that got no acknowledgement after five tries, and
-                // test is 1 while the sequence runs. Both are fields, so other handlers on this
+                // busy is 1 while the sequence runs. Both are fields, so other handlers on this
                 // form can read them during and after the run.
                 failed = 0;
-                test = 1;
+                busy = 1;
                 // These controls stay disabled until the end of the sequence, so the user cannot
                 // start other port traffic between a command and its reply.
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
@@ -288,7 +288,7 @@ namespace QuasaVio
                 // keeps its count after the method returns, so the caller can read the result.
                 if (sender != null)
                 { failed = 0; }
-                test = 0;
+                busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
                 //enable that other actins from sevice and from the form can be done after sending the config 
             }
@@ -316,7 +316,7 @@ namespace QuasaVio
             if (Communication.testCom(cmbPorts))// testing the port here
             {
                 failed = 0;
-                test = 1;
+                busy = 1;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
                 //previent the user from updating form the service while the config is updating
 
@@ -551,7 +551,7 @@ namespace QuasaVio
                 // As with line 1, failed is kept only when sender is null.
                 if (sender != null)
                 { failed = 0; }
-                test = 0;
+                busy = 0;
 
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = true;
                 //enable that other actins from sevice and from the form can be done after sending the config 

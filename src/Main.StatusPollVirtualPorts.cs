@@ -269,10 +269,10 @@ namespace QuasaVio
         private void timer1_Tick(object sender, EventArgs e)
         {
 
-            // Polls only when the port test passes, the port is open, test is 0 and the traffic
+            // Polls only when the port test passes, the port is open, busy is 0 and the traffic
             // button is enabled. The three requests below run one after another, and each reply is
             // read before the next request is sent.
-            if (Communication.testCom(cmbPorts) & this.serialPort.IsOpen && test == 0 && btnTraffic.Enabled == true)
+            if (Communication.testCom(cmbPorts) & this.serialPort.IsOpen && busy == 0 && btnTraffic.Enabled == true)
             {
                 try
                 {

@@ -26,7 +26,7 @@ namespace QuasaVio
         // Retry counter, failed commands, 1 while a sequence talks to the unit, failed connects.
         int count = 0;
         int failed = 0;
-        int test = 0;
+        int busy = 0;
         int GlobalFailCount = 0;
 
         string serialNbr = "";
