@@ -282,19 +282,19 @@ namespace QuasaVio
                 if (ckbCheckPrinter.Checked)
                     miscsettings2 |= 0x08;
                 count = 0;
-                string socket_status;
+                string reply;
                 while (count < 5)
                 {
-                    socket_status = "";
+                    reply = "";
                     Communication.set_misc("2", miscsettings2);
                     if (serialPort.BaudRate == 1200)
                         Thread.Sleep(100);
-                    socket_status = Communication.dataReceived();
+                    reply = Communication.dataReceived();
                     // A write counts as accepted when the reply starts with "]ED02" followed by
                     // 0x06 at index 5. The length is checked first, so the non-short-circuit &
                     // operators can safely read indexes 0 to 5.
-                    if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                        socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                    if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                        reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                     count++;
                 }
                 if (count == 5)
@@ -307,13 +307,13 @@ namespace QuasaVio
                         count = 0;
                         while (count < 5)
                         {
-                            socket_status = "";
+                            reply = "";
                             Communication.setMCDI();
                             if (serialPort.BaudRate == 1200)
                                 Thread.Sleep(100);
-                            socket_status = Communication.dataReceived();
-                            if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                                socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                            reply = Communication.dataReceived();
+                            if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                                reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                             count++;
                         }
                         if (count == 5)
@@ -323,13 +323,13 @@ namespace QuasaVio
                         count = 0;
                         while (count < 5)
                         {
-                            socket_status = "";
+                            reply = "";
                             Communication.setSurGard();
                             if (serialPort.BaudRate == 1200)
                                 Thread.Sleep(100);
-                            socket_status = Communication.dataReceived();
-                            if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                                socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                            reply = Communication.dataReceived();
+                            if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                                reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                             count++;
                         }
                         if (count == 5)
@@ -339,13 +339,13 @@ namespace QuasaVio
                         count = 0;
                         while (count < 5)
                         {
-                            socket_status = "";
+                            reply = "";
                             Communication.setAdemco();
                             if (serialPort.BaudRate == 1200)
                                 Thread.Sleep(100);
-                            socket_status = Communication.dataReceived();
-                            if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                                socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                            reply = Communication.dataReceived();
+                            if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                                reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                             count++;
                         }
                         if (count == 5)
@@ -364,13 +364,13 @@ namespace QuasaVio
                 count = 0;
                 while (count < 5)
                 {
-                    socket_status = "";
+                    reply = "";
                     Communication.set_ackdelay(delay);
                     if (serialPort.BaudRate == 1200)
                         Thread.Sleep(100);
-                    socket_status = Communication.dataReceived();
-                    if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                        socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                    reply = Communication.dataReceived();
+                    if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                        reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                     count++;
                 }
                 if (count == 5)
@@ -396,13 +396,13 @@ namespace QuasaVio
 
                 while (count < 5)
                 {
-                    socket_status = "";
+                    reply = "";
                     Communication.set_misc("1", miscsettings1);
                     if (serialPort.BaudRate == 1200)
                         Thread.Sleep(100);
-                    socket_status = Communication.dataReceived();
-                    if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                        socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                    reply = Communication.dataReceived();
+                    if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                        reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                     count++;
                 }
                 if (count == 5)
@@ -419,15 +419,15 @@ namespace QuasaVio
 
                 while (count < 5)
                 {
-                    socket_status = "";
+                    reply = "";
                     // Tone table "2" gets Morph00 to Morph0f, and table "3" below gets Morph10 to
                     // Morph1f.
                     Communication.set_DTMF("2", misc);
                     if (serialPort.BaudRate == 1200)
                         Thread.Sleep(100);
-                    socket_status = Communication.dataReceived();
-                    if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                        socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                    reply = Communication.dataReceived();
+                    if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                        reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                     count++;
                 }
                 if (count == 5)
@@ -441,13 +441,13 @@ namespace QuasaVio
                 count = 0;
                 while (count < 5)
                 {
-                    socket_status = "";
+                    reply = "";
                     Communication.set_DTMF("3", misc);
                     if (serialPort.BaudRate == 1200)
                         Thread.Sleep(100);
-                    socket_status = Communication.dataReceived();
-                    if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                        socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                    reply = Communication.dataReceived();
+                    if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                        reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                     count++;
                 }
                 if (count == 5)
@@ -459,14 +459,14 @@ namespace QuasaVio
 
                 while (count < 5)
                 {
-                    socket_status = "";
+                    reply = "";
                     Communication.set_PrinterPort(rbUsbPrinter.Checked);
                     if (serialPort.BaudRate == 1200)
                         Thread.Sleep(100);
-                    socket_status = Communication.dataReceived();
+                    reply = Communication.dataReceived();
                     // The printer reply is checked more strictly: it must start with "]ED02", then
                     // 0x06, then 'p'.
-                    if (socket_status.Length > 7 && socket_status.StartsWith("]ED02" + (char)0x06 + "p")) break;
+                    if (reply.Length > 7 && reply.StartsWith("]ED02" + (char)0x06 + "p")) break;
                     count++;
                 }
                 if (count == 5)
@@ -559,7 +559,7 @@ namespace QuasaVio
             {
                 busy = 1;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
-                string socket_status;
+                string reply;
                 string datetime = "";
                 string datetxt = "";
                 failed = 0;
@@ -593,12 +593,12 @@ namespace QuasaVio
                 count = 0;
                 while (count < 5)
                 {
-                    socket_status = "";
+                    reply = "";
                     Communication.setTime(syncTime);
                     // Unlike the output writes, there is no 1200 baud pause before this read.
-                    socket_status = Communication.dataReceived();
-                    if (socket_status.Length > 7 && socket_status[0] == ']' & socket_status[1] == 'E' & socket_status[2] == 'D' &
-                        socket_status[3] == '0' & socket_status[4] == '2' & Convert.ToInt32(socket_status[5]) == 6) break;
+                    reply = Communication.dataReceived();
+                    if (reply.Length > 7 && reply[0] == ']' & reply[1] == 'E' & reply[2] == 'D' &
+                        reply[3] == '0' & reply[4] == '2' & Convert.ToInt32(reply[5]) == 6) break;
                     count++;
                 }
                 if (count == 5)

@@ -787,91 +787,91 @@ namespace QuasaVio
 
 
                             // Byte 63
-                            int p64 = Convert.ToInt32(data[63]);
+                            int p63 = Convert.ToInt32(data[63]);
 
                             // & 01, M3
-                            if ((p64 & 1) == 1)
+                            if ((p63 & 1) == 1)
                                 ckbM3L1.Checked = true;
                             else ckbM3L1.Checked = false;
 
                             // & 02, Auto Handshake
-                            if ((p64 & 2) == 2)
+                            if ((p63 & 2) == 2)
                                 ckbAutoHAndshakL1.Checked = true;
                             else ckbAutoHAndshakL1.Checked = false;
 
                             // & 04, Wait 4000 ms after off Hook
-                            if ((p64 & 4) == 4)
+                            if ((p63 & 4) == 4)
                                 ckbWaitAfterOffHookL1.Checked = true;
                             else ckbWaitAfterOffHookL1.Checked = false;
 
                             // & 08, Robofon
-                            if ((p64 & 8) == 8)
+                            if ((p63 & 8) == 8)
                                 ckbRobofonL1.Checked = true;
                             else ckbRobofonL1.Checked = false;
 
 
 
                             // Byte 64
-                            int p65 = Convert.ToInt32(data[64]);
+                            int p64 = Convert.ToInt32(data[64]);
                             // & 80, SIA
-                            if ((p65 & 128) == 128)
+                            if ((p64 & 128) == 128)
                                 ckbSiaL2.Checked = true;
                             else ckbSiaL2.Checked = false;
 
                             // & 40, DTMF
-                            if ((p65 & 64) == 64)
+                            if ((p64 & 64) == 64)
                                 ckbDtmfL2.Checked = true;
                             else ckbDtmfL2.Checked = false;
 
                             // & 20, PULSE
-                            if ((p65 & 32) == 32)
+                            if ((p64 & 32) == 32)
                                 ckbPulseL2.Checked = true;
                             else ckbPulseL2.Checked = false;
 
                             // & 10, TELIM
-                            if ((p65 & 16) == 16)
+                            if ((p64 & 16) == 16)
                                 ckbTelimL2.Checked = true;
                             else ckbTelimL2.Checked = false;
 
                             // & 08, Tone New
-                            if ((p65 & 8) == 8)
+                            if ((p64 & 8) == 8)
                                 ckbTtnewL2.Checked = true;
                             else ckbTtnewL2.Checked = false;
 
                             // & 04, CFSK
-                            if ((p65 & 4) == 4)
+                            if ((p64 & 4) == 4)
                                 ckbCfskL2.Checked = true;
                             else ckbCfskL2.Checked = false;
 
                             // & 02, B FSK
-                            if ((p65 & 2) == 2)
+                            if ((p64 & 2) == 2)
                                 ckbBfskL2.Checked = true;
                             else ckbBfskL2.Checked = false;
 
                             // & 01, V FSK
-                            if ((p65 & 1) == 1)
+                            if ((p64 & 1) == 1)
                                 ckbVfskL2.Checked = true;
                             else ckbVfskL2.Checked = false;
 
                             // Byte 65
-                            int P66 = Convert.ToInt32(data[65]);
+                            int p65 = Convert.ToInt32(data[65]);
                             // & 01, M3
-                            if ((P66 & 1) == 1)
+                            if ((p65 & 1) == 1)
                                 ckbM3L2.Checked = true;
                             else ckbM3L2.Checked = false;
 
                             // & 02, Auto HandShake
-                            if ((P66 & 2) == 2)
+                            if ((p65 & 2) == 2)
                                 ckbAutoHanshakeL2.Checked = true;
                             else ckbAutoHanshakeL2.Checked = false;
 
                             // & 04, Wait 4000 ms after off Hook
-                            if ((P66 & 4) == 4)
+                            if ((p65 & 4) == 4)
                                 ckbWaitAfterOffHookL2.Checked = true;
                             else ckbWaitAfterOffHookL2.Checked = false;
 
                             // & 08, Robofon
-                            if ((P66 & 8) == 8)
+                            if ((p65 & 8) == 8)
                                 ckbRobofonL2.Checked = true;
                             else ckbRobofonL2.Checked = false;
 

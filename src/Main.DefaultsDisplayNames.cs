@@ -156,7 +156,7 @@ namespace QuasaVio
                 busy = 0;
                 btnTraffic.Enabled = btnRefresh.Enabled = btnSync.Enabled = tabControl1.Enabled = txbPcTime.Enabled = false;
                 string recString;
-                int lredvar = 0;
+                int ledMask = 0;
                 // All three selectors must have text; otherwise nothing is sent. The
                 // non-short-circuit & still gives an AND here.
                 if (cmbDisplayLanguage.Text != "" & cmbIdleMode.Text != "" & cmbTimeAndDateFormat.Text != "")
@@ -165,23 +165,23 @@ namespace QuasaVio
                     // ticked the mask is 15.
                     if (ckbLine1Led.Checked == true)
                     {
-                        lredvar = lredvar | 1;
+                        ledMask = ledMask | 1;
                     }
                     if (ckbLine2Led.Checked == true)
                     {
-                        lredvar = lredvar | 2;
+                        ledMask = ledMask | 2;
                     }
                     if (ckbPcLed.Checked == true)
                     {
-                        lredvar = lredvar | 4;
+                        ledMask = ledMask | 4;
                     }
                     if (ckbPowerLed.Checked == true)
                     {
-                        lredvar = lredvar | 8;
+                        ledMask = ledMask | 8;
                     }
                     // Byte order on the wire: idle mode, language, format, LED mask. Each is a
                     // selector index cast to a byte.
-                    byte[] ary = new byte[] { (byte)cmbIdleMode.SelectedIndex, (byte)cmbDisplayLanguage.SelectedIndex, (byte)cmbTimeAndDateFormat.SelectedIndex, (byte)lredvar };
+                    byte[] ary = new byte[] { (byte)cmbIdleMode.SelectedIndex, (byte)cmbDisplayLanguage.SelectedIndex, (byte)cmbTimeAndDateFormat.SelectedIndex, (byte)ledMask };
                     // The checksum is the four bytes plus 162, taken modulo 256. Example: bytes 1,
                     // 2, 0, 5 sum to 8, so the checksum is 170.
                     int cksum = (ary[0] + ary[1] + ary[2] + ary[3] + 162) % 256;

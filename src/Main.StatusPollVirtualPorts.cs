@@ -669,27 +669,27 @@ namespace QuasaVio
         /// </summary>
         public static void Tri4x1_4x3(TextBox t0, TextBox t1, TextBox t2, TextBox t3, TextBox t4, TextBox t5, TextBox t6, TextBox t7, TextBox t8, TextBox t9, TextBox t10, TextBox t11, TextBox t12, TextBox t13, TextBox t14, TextBox t15)
         {
-            string[] f_mpr = new string[] { t0.Text, t1.Text, t2.Text, t3.Text, t4.Text, t5.Text, t6.Text, t7.Text, t8.Text, t9.Text, t10.Text, t11.Text, t12.Text, t13.Text, t14.Text, t15.Text };
+            string[] texts = new string[] { t0.Text, t1.Text, t2.Text, t3.Text, t4.Text, t5.Text, t6.Text, t7.Text, t8.Text, t9.Text, t10.Text, t11.Text, t12.Text, t13.Text, t14.Text, t15.Text };
 
-            for (int i = 0; i < f_mpr.Length; i++)
-                if (f_mpr[i] == "")
-                    f_mpr[i] = " ";
-            t0.Text = f_mpr[0];
-            t1.Text = f_mpr[1];
-            t2.Text = f_mpr[2];
-            t3.Text = f_mpr[3];
-            t4.Text = f_mpr[4];
-            t5.Text = f_mpr[5];
-            t6.Text = f_mpr[6];
-            t7.Text = f_mpr[7];
-            t8.Text = f_mpr[8];
-            t9.Text = f_mpr[9];
-            t10.Text = f_mpr[10];
-            t11.Text = f_mpr[11];
-            t12.Text = f_mpr[12];
-            t13.Text = f_mpr[13];
-            t14.Text = f_mpr[14];
-            t15.Text = f_mpr[15];
+            for (int i = 0; i < texts.Length; i++)
+                if (texts[i] == "")
+                    texts[i] = " ";
+            t0.Text = texts[0];
+            t1.Text = texts[1];
+            t2.Text = texts[2];
+            t3.Text = texts[3];
+            t4.Text = texts[4];
+            t5.Text = texts[5];
+            t6.Text = texts[6];
+            t7.Text = texts[7];
+            t8.Text = texts[8];
+            t9.Text = texts[9];
+            t10.Text = texts[10];
+            t11.Text = texts[11];
+            t12.Text = texts[12];
+            t13.Text = texts[13];
+            t14.Text = texts[14];
+            t15.Text = texts[15];
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
