@@ -15,8 +15,7 @@ namespace QuasaVio
             string hex = "";
             foreach (char c in asciiString)
             {
-                int tmp = c;
-                hex += String.Format("{0:x2}", (uint)Convert.ToUInt32(tmp.ToString()));
+                hex += String.Format("{0:x2}", (int)c);
 
             }
             return hex;
@@ -36,8 +35,7 @@ namespace QuasaVio
 
                 hexOutput.Append(((short)letter).ToString("x"));
             }
-            string st = hexOutput.ToString();
-            return st;
+            return hexOutput.ToString();
         }
 
         /// <summary>
@@ -162,8 +160,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -182,8 +179,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -202,8 +198,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -385,8 +380,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -402,8 +396,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -419,8 +412,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -436,8 +428,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -453,8 +444,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -470,8 +460,7 @@ namespace QuasaVio
                 {
                     txt1 += txt.Text[i];
                 }
-                int res1 = ConvertValueToBCD(Convert.ToInt32(txt1));
-                return (res1);
+                return ConvertValueToBCD(Convert.ToInt32(txt1));
             }
             else
                 return (0);
@@ -483,9 +472,7 @@ namespace QuasaVio
         /// </summary>
         public static int ConvertValueToBCD(int u8ValIn)
         {
-            int u16Result = 0;
-
-            u16Result = (u8ValIn / 100) << 8;
+            int u16Result = (u8ValIn / 100) << 8;
             u16Result |= ((u8ValIn % 100) / 10) << 4;
             u16Result |= (u8ValIn % 10);
 
@@ -545,15 +532,13 @@ namespace QuasaVio
 
             string dt = "";
 
-            int length = 0;
             if (data.Length > 5)
             {
                 dt += (data[3].ToString() + data[4].ToString());
             }
             try
             {
-                length = Convert.ToInt32(dt, 16);
-                return (length);
+                return Convert.ToInt32(dt, 16);
             }
             catch
             {
@@ -600,8 +585,7 @@ namespace QuasaVio
         /// </summary>
         public static string intToHexString(int val)
         {
-            string hex = val.ToString("X");
-            return (hex);
+            return val.ToString("X");
         }
 
 
