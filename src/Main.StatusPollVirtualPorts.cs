@@ -742,7 +742,7 @@ namespace QuasaVio
             VirtualPortSettings.LoadSettings(ref virtualSerial, ref virtualPort);
             // Reads exactly 16 slots, so the loaded lists must hold at least 16 entries. Empty or
             // null serials are skipped.
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < VirtualPortSettings.Slots; i++)
             {
                 var sn = (string)virtualSerial[i];
                 if (sn != null && sn != "")
@@ -759,7 +759,7 @@ namespace QuasaVio
                 }
             }
             // Add stays off when the list is full.
-            if (this.lstSerialNumbers.Items.Count < 16)
+            if (this.lstSerialNumbers.Items.Count < VirtualPortSettings.Slots)
             {
                 this.btnAdd.Enabled = true;
             }
