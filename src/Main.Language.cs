@@ -390,21 +390,21 @@ namespace QuasaVio
             // These variables hold each option combo's text from before the lists are rebuilt.
             // They serve only as markers of "had a selection": an empty string means nothing was
             // selected, so no index is restored below.
-            string tmp, tmp2, tmp3, tmp4, tmp5, tmp6;
-            tmp = "";
-            tmp2 = "";
-            tmp3 = "";
-            tmp4 = "";
-            tmp5 = "";
-            tmp6 = "";
+            string mainText, secondaryText, callerIdText, outputFormatText, idleModeText, timeDateFormatText;
+            mainText = "";
+            secondaryText = "";
+            callerIdText = "";
+            outputFormatText = "";
+            idleModeText = "";
+            timeDateFormatText = "";
                 // These captures must happen before the Text properties are cleared and the Items
                 // lists replaced further down. After that point the old texts are gone.
-                tmp5 = cmbIdleMode.Text;
-                tmp6 = cmbTimeAndDateFormat.Text;
-                tmp = cmbMain.Text;
-                tmp2 = cmbSecondary.Text;
-                tmp3 = cmbCallerId.Text;
-                tmp4 = cmbOutputFormat.Text;
+                idleModeText = cmbIdleMode.Text;
+                timeDateFormatText = cmbTimeAndDateFormat.Text;
+                mainText = cmbMain.Text;
+                secondaryText = cmbSecondary.Text;
+                callerIdText = cmbCallerId.Text;
+                outputFormatText = cmbOutputFormat.Text;
                       
 
                 // Positions depend on the selected index, because label widths differ between
@@ -696,29 +696,29 @@ namespace QuasaVio
                 // new item. The index must be between -1 and the item count minus one, or setting
                 // SelectedIndex throws. For example, nMain = 3 would fail against the three items
                 // in cmbMain.
-                if (tmp != "")
+                if (mainText != "")
                 {
                     cmbMain.SelectedIndex = nMain;
                 }
-                if (tmp3 != "")
+                if (callerIdText != "")
                 {
                     cmbCallerId.SelectedIndex = nCallerid;
                 }
-                if (tmp4 != "")
+                if (outputFormatText != "")
                 {
                     cmbOutputFormat.SelectedIndex = nOutputformat;
                 }
-                if (tmp2 != "")
+                if (secondaryText != "")
                 {
                     cmbSecondary.SelectedIndex = nSecondary;
                 }
                 // The restore order does not matter among these combos. Each one only reads its
                 // own index field.
-                if (tmp5 != "")
+                if (idleModeText != "")
                 {
                     cmbIdleMode.SelectedIndex = nIdleMode;
                 }
-                if (tmp6 != "")
+                if (timeDateFormatText != "")
                 {
                     cmbTimeAndDateFormat.SelectedIndex = nTimeDateFormat;
                 }
