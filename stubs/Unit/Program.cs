@@ -1,4 +1,4 @@
-// Stand-in for the receiver unit, run by hand: answers the serial protocol of PROTOCOL.md over a
+// Stand-in for the receiver unit, run by hand: answers the unit's serial protocol over a
 // pty (see stubs/unit.sh), so the program can run without the device.
 using System;
 using System.IO;

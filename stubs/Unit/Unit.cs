@@ -1,4 +1,4 @@
-// Stand-in for the receiver unit: answers the serial protocol of PROTOCOL.md over a pty, so the
+// Stand-in for the receiver unit: answers the unit's serial protocol over a pty, so the
 // program can run without the device.
 using System;
 using System.Collections.Generic;
